@@ -1,0 +1,9 @@
+namespace Ralmevik.Cps.Comm
+{
+    public class Util
+    {
+        public Util()
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace Ralmevik.Cps.Protocol.NetTalk
+{
+    public class ReadNetIdReply : ReplyBase
+    {
+        public override ushort Cmd => 0x8041;
+
+        public uint NetId { get; set; }
+
+        public ReadNetIdReply(byte[] buffBytes) : base(buffBytes)
+        {
+            // Read little-endian from index 5 without checking Success.
+            NetId = BitConverter.ToUInt32(buffBytes, 5);
+        }
+    }
+}
