@@ -1,6 +1,5 @@
 using Ralmevik.Cps.AT;
 using Ralmevik.Cps.Comm;
-using Ralmevik.Cps.Config;
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Core.PipeLine;
 using Ralmevik.Cps.Helpers;
@@ -715,7 +714,7 @@ namespace Ralmevik.Cps
 
                 if (Settings.RunMode == CpsMode.SerialPort)
                 {
-                    PipeLineTask t = App.Instance.ReadRadioFast(Settings.PortName, Settings.RadioPassword);
+                    Core.PipeLine.PipeLineTask t = App.Instance.ReadRadioFast(Settings.PortName, Settings.RadioPassword);
                     t.Finished += (s, er) =>
                     {
                         // On success every module is rebound to the data that was just read.

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using static System.Windows.Forms.Application;
-using SharpConfig;
 
 namespace Ralmevik.Cps
 {

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using Ralmevik.Business.Cps.Entity;
-using Ralmevik.Cps.Extend;
 using Ralmevik.Cps.Ucs;
 
 namespace Ralmevik.Cps

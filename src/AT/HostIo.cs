@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Ralmevik.Cps.Data;
 using Ralmevik.Host.Contact;
-using Ralmevik.Host.Contact.Packet;
 
 
 namespace Ralmevik.Cps.AT

@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using Ralmevik.Host.Contact;
 using Ralmevik.Host.HostSerialPort;
-using NetStream;
 
 namespace Ralmevik.Cps.AT
 {

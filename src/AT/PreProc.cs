@@ -1,5 +1,4 @@
 using Ralmevik.Host.HostSerialPort;
-using NetStream;
 
 namespace Ralmevik.Cps.AT
 {

@@ -3,7 +3,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Text;
 using Ralmevik.Host.Contact;
-using Ralmevik.Host.Contact.Packet;
 
 namespace Ralmevik.Cps.AT
 {

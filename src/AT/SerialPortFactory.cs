@@ -1,7 +1,6 @@
 using Ralmevik.Cps.AT;
 using Ralmevik.Cps.Data;
 using Ralmevik.Host.HostSerialPort;
-using NetStream;
 using System;
 using System.IO.Ports;
 
@@ -108,7 +107,7 @@ namespace Ralmevik.Cps.AT
             }
 
             var r_connect = r as ATReply_DMOCONNECT;
-            if (r_connect == null || r_connect.Result != ATReply_WithReplyResult.ATReplyResult.Succes)
+            if (r_connect == null || r_connect.Result != ATReply_DMOCONNECT.DMOCONNECTResult.Normal)
             {
                 //连接返回失败
                 return false;

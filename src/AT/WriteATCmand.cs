@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Text;
 using Ralmevik.Host.Contact;
-using NetStream;
 using static System.String;
 
 namespace Ralmevik.Cps.AT

@@ -1,7 +1,6 @@
 using Ralmevik.Cps.Core.PipeLine;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.DTO;
-using Ralmevik.Cps.Exceptions;
 using Ralmevik.Cps.Comm;
 using System;
 using System.Collections.Concurrent;
@@ -10,9 +9,7 @@ using System.Linq;
 
 using Ralmevik.Cps.Host;
 using Ralmevik.Cps.Host.Tasks;
-using Ralmevik.Cps.Audio;
 using Ralmevik.Cps.Helpers;
-using Ralmevik.Cps.Modules.FWModuleProcess;
 
 namespace Ralmevik.Cps.Core
 {

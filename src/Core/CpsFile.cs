@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.Modules;
-using Ralmevik.Cps.Audio;
 using Ralmevik.Cps.Helpers;
 
 

@@ -1,5 +1,4 @@
 using Ralmevik.Cps.DTO;
-using Ralmevik.Cps.SPC;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Ralmevik.Cps.Buttons;
 using Ralmevik.Cps.Data;
 
 namespace Ralmevik.Cps.Core

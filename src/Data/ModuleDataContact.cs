@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using Ralmevik.Cps.DTO;
 using Ralmevik.Cps.Helpers;
-using Ralmevik.Cps.Services;
 
 namespace Ralmevik.Cps.Data
 {

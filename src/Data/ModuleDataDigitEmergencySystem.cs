@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Ralmevik.Cps.Helpers;
-using Ralmevik.Cps.Services;
 
 namespace Ralmevik.Cps.Data
 {

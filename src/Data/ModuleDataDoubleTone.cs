@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Ralmevik.Cps.Helpers;
-using Ralmevik.Cps.Model;
-using Ralmevik.Cps.Services;
 
 namespace Ralmevik.Cps.Data
 {

@@ -1,5 +1,4 @@
 using Ralmevik.Cps.DTO;
-using Ralmevik.Cps.Exceptions;
 using Ralmevik.Cps.Helpers;
 using System;
 using System.Collections.Generic;

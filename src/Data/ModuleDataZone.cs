@@ -1,4 +1,3 @@
-using Ralmevik.Cps.Exceptions;
 using Ralmevik.Cps.Helpers;
 using System;
 using System.Collections.Generic;

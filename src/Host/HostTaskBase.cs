@@ -86,7 +86,7 @@ namespace Ralmevik.Cps.Host
                 {
                     success = OnExecuteSuccess();
                 }
-                FinishType = success ? TripFinishType.OKFinish : TripFinishType.ErrFinish;
+                FinishType = success ? TripFinishType.Success : TripFinishType.TimeoutOrFailure;
                 IsBusy = false;
                 // Stopped before raising the finish so a successful task does not also get a late
                 // failure from the timeout.

@@ -1,5 +1,4 @@
 using Ralmevik.Cps.Core;
-using Ralmevik.Cps.Ctls;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.Pages;
 using System;
@@ -9,7 +8,6 @@ using System.Windows.Forms;
 
 
 using Ralmevik.Cps.Modules;
-using Ralmevik.Cps.Resources;
 using Ralmevik.Cps.Ucs;
 
 using Newtonsoft.Json.Linq;

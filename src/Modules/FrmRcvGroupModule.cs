@@ -1,4 +1,3 @@
-using FrameLib.Radio.Zone;
 using Ralmevik.Cps.Comm;
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Data;

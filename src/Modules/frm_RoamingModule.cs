@@ -2,7 +2,6 @@ using Ralmevik.Cps.Comm;
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.DTO;
-using Ralmevik.Cps.Forms;
 using Ralmevik.Cps.Helpers;
 using Ralmevik.Cps.Pages;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Data;
-using Ralmevik.Skin;
 
 namespace Ralmevik.Cps.Pages
 {

@@ -7,7 +7,7 @@ namespace Ralmevik.Cps.Protocol
     {
         public byte[] DataBytes { get; private set; }
         
-        public override ushort Cmd => 0x8081;
+        public override ushort Cmd => 0x8101;
 
         /// <summary>
         /// 包大小

@@ -1,7 +1,5 @@
 using Ralmevik.Cps.Core;
-using Ralmevik.Cps.Core.Utility;
 using Newtonsoft.Json.Linq;
-using SharpConfig;
 using System;
 namespace Ralmevik.Cps.Ucs
 {

@@ -191,12 +191,12 @@ namespace Ralmevik.Cps.Ucs
             // hint "400Mhz-480Mhz".
             if (Settings.ChannelModule_LimitFreq)
             {
-                this.uc_Tx.ValueMin = basicInfo.MinFreq;
-                this.uc_Tx.ValueMax = basicInfo.MaxFreq;
+                this.uc_Tx.ValueMin = (decimal)basicInfo.MinFreq;
+                this.uc_Tx.ValueMax = (decimal)basicInfo.MaxFreq;
                 this.uc_Tx.ValueText = string.Format("{0}Mhz-{1}Mhz", basicInfo.MinFreq, basicInfo.MaxFreq);
 
-                this.uc_Rx.ValueMin = basicInfo.MinFreq;
-                this.uc_Rx.ValueMax = basicInfo.MaxFreq;
+                this.uc_Rx.ValueMin = (decimal)basicInfo.MinFreq;
+                this.uc_Rx.ValueMax = (decimal)basicInfo.MaxFreq;
                 this.uc_Rx.ValueText = string.Format("{0}Mhz-{1}Mhz", basicInfo.MinFreq, basicInfo.MaxFreq);
             }
             InitDDLs();

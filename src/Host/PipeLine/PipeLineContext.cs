@@ -1,6 +1,5 @@
 using System;
 using Ralmevik.Cps.Host;
-using Ralmevik.Cps.Protocol.Packets.Host;
 
 namespace Ralmevik.Cps.Host.PipeLine
 {

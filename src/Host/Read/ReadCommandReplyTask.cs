@@ -13,6 +13,18 @@ namespace Ralmevik.Cps.Host.Read
   /// </summary>
   public class ReadCommandReplyTask : ReadAddressedDataTask
   {
+    /// <summary>
+    /// Values of the reply's result byte.
+    /// </summary>
+    public static class ReadReply
+    {
+      public const byte Password_Error = 0;
+      public const byte Confirm_Low = 1;
+      public const byte Confirm = 2;
+      public const byte Confirm_No_Support = 3;
+      public const byte Confirm_Complete = 4;
+    }
+
     #region Properties
     public byte Result { get; set; }
     public byte[] ResultBytes { get; private set; }

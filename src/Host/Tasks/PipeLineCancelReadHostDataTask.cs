@@ -1,11 +1,7 @@
 using Ralmevik.Cps.Host.PipeLine;
 using Ralmevik.Cps.Host.Read;
 using Ralmevik.Cps.Host.Write;
-using Ralmevik.Cps.Infrastructure;
 using Ralmevik.Cps.Protocol;
-using Ralmevik.Cps.Protocol.Exceptions;
-using Ralmevik.Cps.Protocol.Helper;
-using Ralmevik.Cps.Protocol.Network;
 using Ralmevik.Cps.Protocol.Trips;
 using System;
 using System.Linq;

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HostNET40;
-using Ralmevik.Cps.Host.Config;
 using Ralmevik.Cps.Host.Read;
 using Ralmevik.Cps.Host.Write;
 using System.Threading;
-using SharpConfig;
 using Ralmevik.Cps.Host.PipeLine;
 using Ralmevik.Cps.Core;
 

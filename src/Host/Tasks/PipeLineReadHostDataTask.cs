@@ -6,10 +6,7 @@ using Ralmevik.Cps.Host.PipeLine;
 using Ralmevik.Cps.Host.Read;
 using Ralmevik.Cps.Host.Write;
 using System.Windows.Forms;
-using Ralmevik.Host.Command;
-using Ralmevik.Host.Extensions;
 using System.Threading;
-using Ralmevik.Host.Command.Read;
 using Ralmevik.Host.Contact;
 using System.Timers;
 
