@@ -20,8 +20,15 @@ namespace Ralmevik.Cps
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The entered name and number, read by the caller after OK.
+        /// </summary>
+        public string CallName => txt_Name.Value;
+        public string CallNumber => txt_Num.Value;
+
         private void btn_OK_Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>

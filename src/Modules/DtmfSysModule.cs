@@ -44,6 +44,15 @@ namespace Ralmevik.Cps.Modules
             this.ThrowDataObjectChanged();
         }
 
+        public override void CollectValues()
+        {
+            // Only a live page holds edits, so nothing is gathered when it was never opened.
+            if (this._panel != null && !this._panel.IsDisposed)
+            {
+                this._panel.CollectValues();
+            }
+        }
+
         public override void Dispose()
         {
             base.Dispose();

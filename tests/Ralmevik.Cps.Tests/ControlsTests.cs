@@ -1,0 +1,264 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Ralmevik.Cps.Core;
+using Ralmevik.Cps.Data;
+using Ralmevik.Cps.DTO;
+using Ralmevik.Cps.Modules;
+using Ralmevik.Cps.Pages;
+using Ralmevik.Cps.Ucs;
+using Xunit;
+
+namespace Ralmevik.Cps.Tests
+{
+    /// <summary>
+    /// The user controls of Ralmevik.Cps.Ucs on the pages that use them: each shows the value the
+    /// page binds from the sample codeplug, and an edit is handed back to the data module.
+    /// </summary>
+    [Collection("App")]
+    public class ControlsTests
+    {
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void LoadSample()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "samples", "sample.accps")))
+            {
+                dir = dir.Parent;
+            }
+            App.Instance.ModuleService = new DefaultModuleService((MainForm)null);
+            App.Instance.LoadFile(Path.Combine(dir.FullName, "samples", "sample.accps"));
+        }
+
+        /// <summary>
+        /// Shows the module's page in a form as MainForm does, runs the edit, collects the values
+        /// as Save does and runs the check.
+        /// </summary>
+        private static void OnPage<TModule>(string moduleName, Action<TModule, frm_PageBase> edit, Action<TModule> check) where TModule : class, IModule
+        {
+            LoadSample();
+            var m = (TModule)App.Instance.ModuleService.GetModule(moduleName);
+            var page = (frm_PageBase)m.ModulePanel;
+            using (var f = new Form())
+            {
+                page.Dock = DockStyle.Fill;
+                f.Controls.Add(page);
+                f.Show();
+                Application.DoEvents();
+                edit(m, page);
+                m.CollectValues();
+                check(m);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void BaseConfigsNumberAndSlider()
+        {
+            int tot = 0;
+            OnPage<BaseConfigsModule>("BaseConfigsModule", (m, page) =>
+            {
+                var s = m.ModuleData.BC;
+                var uc_Tot = Field<ucTrackBarPresentation>(page, "uc_Tot");
+                Assert.Equal(Math.Min(s.TOT / 30, 6), uc_Tot.Value);
+                tot = uc_Tot.Value == 4 ? 3 : 4;
+                uc_Tot.Value = tot;
+                uc_Tot.Value = 99;
+                Assert.Equal(6, uc_Tot.Value);
+                uc_Tot.Value = tot;
+
+                var response = Field<ucNumberPresentation>(page, "uc_LoneWorkResponseTime");
+                var remind = Field<ucNumberPresentation>(page, "uc_LoneWorkRemindTime");
+                Assert.Equal(Math.Max((int)s.LoneWorkResponseTime, 1), (int)response.Value);
+                response.Value = 300;
+                Assert.Equal(255, response.Value);
+                response.Value = 2;
+                // The page's ValueChanged handler drops a remind time above response x 60.
+                remind.Value = 121;
+                Assert.Equal(0, remind.Value);
+                remind.Value = 120;
+            }, m =>
+            {
+                Assert.Equal(tot * 30, m.ModuleData.BC.TOT);
+                Assert.Equal(2, m.ModuleData.BC.LoneWorkResponseTime);
+                Assert.Equal(120, m.ModuleData.BC.LoneWorkRemindTime);
+            });
+        }
+
+        [Fact]
+        public void BaseConfigsTextAndPassword()
+        {
+            OnPage<BaseConfigsModule>("BaseConfigsModule", (m, page) =>
+            {
+                var s = m.ModuleData.BC;
+                var name = Field<ucTextPresentation>(page, "txt_RadioName");
+                var pwd = Field<ucPasswordSet>(page, "uc_PwdSet");
+                Assert.Equal(s.Name ?? "", name.Value);
+                Assert.Equal(s.PasswordEnable, pwd.Checked);
+                name.Value = "Unit 7";
+                pwd.Checked = true;
+                pwd.Value = " 1234 ";
+            }, m =>
+            {
+                Assert.Equal("Unit 7", m.ModuleData.BC.Name);
+                Assert.True(m.ModuleData.BC.PasswordEnable);
+                Assert.Equal("1234", m.ModuleData.BC.Password);
+            });
+        }
+
+        [Fact]
+        public void BaseConfigsToneBitsKeepUnshownBits()
+        {
+            ushort tone = 0;
+            OnPage<BaseConfigsModule>("BaseConfigsModule", (m, page) =>
+            {
+                var s = m.ModuleData.BC;
+                s.Tone = 0x8005;
+                page.GetType().GetMethod("BindUi", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
+                var ucTone = Field<ucTone>(page, "ucTone");
+                Assert.True(Field<CheckBox>(ucTone, "uc_PowerOn").Checked);
+                Assert.False(Field<CheckBox>(ucTone, "uc_LowBattery").Checked);
+                Assert.True(Field<CheckBox>(ucTone, "uc_Call").Checked);
+                Field<CheckBox>(ucTone, "uc_PowerOn").Checked = false;
+                Field<CheckBox>(ucTone, "uc_LowBattery").Checked = true;
+                tone = 0x8006;
+            }, m => Assert.Equal(tone, m.ModuleData.BC.Tone));
+        }
+
+        [Fact]
+        public void BasicInfoTextBox()
+        {
+            OnPage<BasicInfoModule>("BasicInfoModule", (m, page) =>
+            {
+                var sn = Field<ucTextPresentation>(page, "txt_Sn");
+                Assert.Equal(m.Data.BasicInfo.Sn ?? "", sn.Value);
+                Assert.True(sn.ValueReadOnly);
+                sn.Value = "SN-0042";
+            }, m => Assert.Equal("SN-0042", m.Data.BasicInfo.Sn));
+        }
+
+        [Fact]
+        public void GpsVoiceBits()
+        {
+            byte voice = 0;
+            OnPage<GPSModule>("GPSModule", (m, page) =>
+            {
+                var uc = Field<uc_VoiceGPS>(page, "uc_VoiceGPS");
+                Assert.Equal(m.MData.VoiceGPS, uc.GetValue());
+                var box = Field<CheckBox>(uc, "uc_Lost");
+                box.Checked = !box.Checked;
+                voice = (byte)(m.MData.VoiceGPS ^ 0x02);
+            }, m => Assert.Equal(voice, m.MData.VoiceGPS));
+        }
+
+        [Fact]
+        public void DoubleToneDecoderRefusesDuplicatePattern()
+        {
+            byte free = 0;
+            OnPage<DoubleToneModule>("DoubleToneModule", (m, page) =>
+            {
+                var types = m.Data.DoubleToneInfo.ToneTypeList;
+                var a = Field<ucDecoder>(page, "ucADecoder");
+                var b = Field<ucDecoder>(page, "ucBDecoder");
+                Assert.Equal(types[0].DecodeqType, ((LangchangeAbleText<byte>)a.Value).Value);
+                Assert.Equal(types[0].CallType, ((LangchangeAbleText<byte>)a.Combox2Value).Value);
+                var used = types.Select(t => t.DecodeqType).ToList();
+                free = Enumerable.Range(0, 15).Select(i => (byte)i).First(i => !used.Contains(i));
+                // B's pattern is refused for A, which falls back to its own.
+                var bValue = ((LangchangeAbleText<byte>)b.Value).Value;
+                a.SetDDLValue(o => ((LangchangeAbleText<byte>)o).Value == bValue);
+                Assert.Equal(types[0].DecodeqType, ((LangchangeAbleText<byte>)a.Value).Value);
+                a.SetDDLValue(o => ((LangchangeAbleText<byte>)o).Value == free);
+                a.ValueOn = true;
+            }, m =>
+            {
+                Assert.Equal(free, m.Data.DoubleToneInfo.ToneTypeList[0].DecodeqType);
+                Assert.Equal(1, m.Data.DoubleToneInfo.ToneTypeList[0].ToneReply);
+            });
+        }
+
+        [Fact]
+        public void ScanListSettingsWriteIntoTheList()
+        {
+            OnPage<ScanListModule>("ScanListModule", (m, page) =>
+            {
+                var si = m.Data.List[0];
+                var lists = Field<ListView>(page, "lv_Scanlists");
+                lists.Items[0].Selected = true;
+                var channels = Field<ListView>(page, "lv_Channels");
+                foreach (ListViewItem item in channels.Items) item.Checked = true;
+                var settings = Field<uc_ScanListSettings>(page, "uc_ScanListSettings1");
+                var mode = Field<ucComboBoxPresentation>(settings, "uc_Prior1Mode");
+                var channel = Field<ucComboBoxPresentation>(settings, "uc_Prior1Channel");
+                Assert.Equal(si.PriorMode1, ((LangchangeAbleText<byte>)mode.Value).Value);
+                mode.SetDDLIndex(2);
+                Assert.True(channel.ValueEnable);
+                channel.SetDDLIndex(channel.ItemsCount - 1);
+                var chosen = (ChannelData)channel.Value;
+                Assert.Equal(2, si.PriorMode1);
+                Assert.Equal(chosen.Index, si.PriorMode1ChannelIndex);
+                Field<ucNumberPresentation>(settings, "uc_ResidenceTime").Value = 7;
+                Assert.Equal(7, si.ResidenceTime);
+            }, m => { });
+        }
+
+        [Fact]
+        public void AnalogChannelTonePicker()
+        {
+            LoadSample();
+            var channels = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(7).ChannelList.FindAll(a => a.Available);
+            var ch = channels[0];
+            ch.AnalogTxCtdcsType = 1;
+            ch.AnalogTxCtdcs = 13;
+            ch.AnalogRxCtdcsType = 3;
+            ch.AnalogRxCtdcs = 754;
+            using (var f = new Form())
+            {
+                var uc = new UcChannelAn();
+                f.Controls.Add(uc);
+                f.Show();
+                uc.BindChannels(channels, 0, channels);
+                var tx = Field<uc_TxCtcssCdcss>(uc, "uc_TxCtcssCdcss");
+                var rx = Field<uc_TxCtcssCdcss>(uc, "uc_RxCtcssCdcss");
+                Assert.Equal("100.0", tx.uc_Sub_first);
+                Assert.Equal("D754I", rx.uc_Sub_first);
+                // A tone typed outside the list is written as its value, a listed one as its index.
+                rx.SetValue(1, 0, Ucs.ValueType.Index);
+                rx.SetValue_uc_Sub("123.4");
+                Field<Button>(uc, "btn_OK").PerformClick();
+                Assert.Equal(1, ch.AnalogRxCtdcsType);
+                Assert.Equal(1234, ch.AnalogRxCtdcs);
+                Assert.Equal(13, ch.AnalogTxCtdcs);
+                // "<-" copies the receive tone to transmit.
+                rx.SetValue(2, 23, Ucs.ValueType.OValue);
+                Field<Button>(uc, "btn_Left_CtcssCdcss").PerformClick();
+                Field<Button>(uc, "btn_OK").PerformClick();
+                Assert.Equal(2, ch.AnalogTxCtdcsType);
+                Assert.Equal(23, ch.AnalogTxCtdcs);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void OneKeyCallFunctionList()
+        {
+            using (var f = new frm_UcTest())
+            {
+                f.Show();
+                Application.DoEvents();
+                var list = Field<ucListBoxEx>(f, "ucListBoxEx1");
+                Assert.Equal(5, list.Items.Count);
+                Assert.Equal((int)OneKeyCallFunc.RefreshOrder, list.SelectedFuncIndex);
+                list.SelectedIndex = 4;
+                Assert.Equal("当前功能项=" + (int)OneKeyCallFunc.ReCallOrder, Field<Label>(f, "label1").Text);
+                f.Close();
+            }
+        }
+    }
+}
