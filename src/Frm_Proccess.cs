@@ -1,5 +1,6 @@
 namespace Ralmevik.Cps {
     using System;
+    using System.Collections.Generic;
     using System.Windows.Forms;
 
     using Ralmevik.Cps.Core;
@@ -15,6 +16,8 @@ namespace Ralmevik.Cps {
         private Action _unsubscribe;
         private Action _cancel;
         private bool _ended;
+        private bool _loaded;
+        private readonly List<Action> _pending = new List<Action>();
 
         protected Frm_Proccess() {
             this.InitializeComponent();
@@ -43,22 +46,27 @@ namespace Ralmevik.Cps {
         }
 
         /// <summary>
-        /// The handlers are attached when the dialog loads, because marshalling needs its
-        /// handle.
+        /// The handlers are attached at once, because a task can end within milliseconds (a
+        /// wrong password); what they post before the dialog has loaded waits for its Load.
         /// </summary>
         protected void Bind(Func<bool> hasEnded, Action cancel, Action subscribe, Action unsubscribe) {
             this._cancel = cancel;
             this._unsubscribe = unsubscribe;
             this.Load += (s, e) => {
-                subscribe();
-
-                // The task runs from the moment it was created, so it may have ended before the
-                // handlers were attached; its Finished event is then gone and only its Status
-                // tells, without the failure message.
-                if (hasEnded()) {
-                    this.Post(() => this.End(true, null));
+                lock (this._pending) {
+                    this._loaded = true;
+                    this._pending.ForEach(a => this.BeginInvoke(a));
+                    this._pending.Clear();
                 }
             };
+            subscribe();
+
+            // A task that ended before ProcTask was called raised its Finished to nobody; only
+            // its Status tells, without the failure message. Checked right after subscribing, as
+            // the task sets Status just before it raises Finished.
+            if (hasEnded()) {
+                this.Post(() => this.End(true, null));
+            }
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e) {
@@ -68,10 +76,18 @@ namespace Ralmevik.Cps {
         }
 
         /// <summary>
-        /// Runs the action on the UI thread. Events that arrive after the dialog has closed are
-        /// dropped.
+        /// Runs the action on the UI thread, after Load if the dialog is not loaded yet. Events
+        /// that arrive after the dialog has closed are dropped.
         /// </summary>
         protected void Post(Action action) {
+            lock (this._pending) {
+                if (!this._loaded) {
+                    this._pending.Add(action);
+
+                    return;
+                }
+            }
+
             if (this.IsDisposed || !this.IsHandleCreated) {
                 return;
             }

@@ -72,22 +72,22 @@ namespace Ralmevik.Cps.Tests
                 uc_Tot.Value = 99;
                 Assert.Equal(6, uc_Tot.Value);
                 uc_Tot.Value = tot;
+                Assert.Equal((tot * 30).ToString(), Field<Label>(uc_Tot, "lbl_Value").Text);
 
-                var response = Field<ucNumberPresentation>(page, "uc_LoneWorkResponseTime");
+                var keyLockTime = Field<ucNumberPresentation>(page, "uc_KeyLockTime");
+                Assert.Equal(Math.Max((int)s.KeyLockTime, 5), (int)keyLockTime.Value);
+                keyLockTime.Value = 300;
+                Assert.Equal(255, keyLockTime.Value);
+                keyLockTime.Value = 30;
+                // The page's ValueChanged handler drops a lone-work remind time above response x 60.
+                Field<ucNumberPresentation>(page, "uc_LoneWorkResponseTime").Value = 2;
                 var remind = Field<ucNumberPresentation>(page, "uc_LoneWorkRemindTime");
-                Assert.Equal(Math.Max((int)s.LoneWorkResponseTime, 1), (int)response.Value);
-                response.Value = 300;
-                Assert.Equal(255, response.Value);
-                response.Value = 2;
-                // The page's ValueChanged handler drops a remind time above response x 60.
                 remind.Value = 121;
                 Assert.Equal(0, remind.Value);
-                remind.Value = 120;
             }, m =>
             {
                 Assert.Equal(tot * 30, m.ModuleData.BC.TOT);
-                Assert.Equal(2, m.ModuleData.BC.LoneWorkResponseTime);
-                Assert.Equal(120, m.ModuleData.BC.LoneWorkRemindTime);
+                Assert.Equal(30, m.ModuleData.BC.KeyLockTime);
             });
         }
 
@@ -139,6 +139,10 @@ namespace Ralmevik.Cps.Tests
                 var sn = Field<ucTextPresentation>(page, "txt_Sn");
                 Assert.Equal(m.Data.BasicInfo.Sn ?? "", sn.Value);
                 Assert.True(sn.ValueReadOnly);
+                var i18n = m.ModuleService.I18N;
+                page.ChangeLanguage(i18n);
+                Assert.Equal(i18n.GetString(sn.ValueTitleLangToken), sn.ValueTitle);
+                Assert.Equal(i18n.GetString(sn.ValueTextLangToken), sn.ValueHelpeText);
                 sn.Value = "SN-0042";
             }, m => Assert.Equal("SN-0042", m.Data.BasicInfo.Sn));
         }

@@ -122,8 +122,8 @@ namespace Ralmevik.Cps.Host.Write
             // sent as 0.
             if (Settings.IsNoWriteEncrpty)
             {
-                byte moduleOffsetStart = (byte)Settings.ModuleOffsetStart;
-                byte moduleOffsetEnd = (byte)Settings.ModuleOffsetEnd;
+                int moduleOffsetStart = Settings.ModuleOffsetStart;
+                int moduleOffsetEnd = Settings.ModuleOffsetEnd;
                 return HostIO.Instance.WriteAddressSRAM(serialPort, ResultBytes, Address, 0x83, moduleOffsetStart, moduleOffsetEnd);
             }
             return HostIO.Instance.WriteAddressSRAM(serialPort, ResultBytes, Address, 0x83, 0, 0);
