@@ -13,94 +13,53 @@ namespace Ralmevik.Cps {
     /// failure message (an I18N key) when it failed.
     /// </summary>
     public partial class Frm_Proccess : Form {
-        private Action _unsubscribe;
-        private Action _cancel;
+        private readonly TaskEvents _events;
+        private readonly Action _cancel;
         private bool _ended;
-        private bool _loaded;
-        private readonly List<Action> _pending = new List<Action>();
 
-        protected Frm_Proccess() {
+        protected Frm_Proccess(TaskEvents events, Action cancel) {
             this.InitializeComponent();
+
+            this._events = events;
+            this._cancel = cancel;
         }
 
         /// <summary>
         /// Shows the progress of the task and returns when the task has ended or was cancelled.
         /// </summary>
         public static void ProcTask(PipeLineTask task) {
-            using (var frm = new Frm_Proccess()) {
-                EventHandler<TaskProgressEventArgs> progressed = (s, e) => frm.Post(() => frm.ShowProgress(e.Message, e.Task.TotalProgress, e.Task.FinishedProgress));
-                EventHandler<PipeLineTaskFinishArgs> finished = (s, e) => frm.Post(() => frm.End(e.Succes, e.FailureMsg));
+            // The handlers are attached before the dialog is built, which takes long enough for a
+            // wrong password to come back.
+            var events = new TaskEvents();
+            EventHandler<TaskProgressEventArgs> progressed = (s, e) => events.Post(f => f.ShowProgress(e.Message, e.Task.TotalProgress, e.Task.FinishedProgress));
+            EventHandler<PipeLineTaskFinishArgs> finished = (s, e) => events.Post(f => f.End(e.Succes, e.FailureMsg));
+            task.Progressed += progressed;
+            task.Finished += finished;
 
-                frm.Bind(() => task.Status != PipeLineTaskResult.Continue,
-                         () => App.Instance.CancelCurrentProcess(),
-                         () => {
-                             task.Progressed += progressed;
-                             task.Finished += finished;
-                         },
-                         () => {
-                             task.Progressed -= progressed;
-                             task.Finished -= finished;
-                         });
-                frm.ShowDialog();
+            // A task that ended before ProcTask was called raised its Finished to nobody; only its
+            // Status tells, without the failure message.
+            if (task.Status != PipeLineTaskResult.Continue) {
+                events.Post(f => f.End(true, null));
             }
-        }
 
-        /// <summary>
-        /// The handlers are attached at once, because a task can end within milliseconds (a
-        /// wrong password); what they post before the dialog has loaded waits for its Load.
-        /// </summary>
-        protected void Bind(Func<bool> hasEnded, Action cancel, Action subscribe, Action unsubscribe) {
-            this._cancel = cancel;
-            this._unsubscribe = unsubscribe;
-            this.Load += (s, e) => {
-                lock (this._pending) {
-                    this._loaded = true;
-                    this._pending.ForEach(a => this.BeginInvoke(a));
-                    this._pending.Clear();
+            using (var frm = new Frm_Proccess(events, () => App.Instance.CancelCurrentProcess())) {
+                try {
+                    frm.ShowDialog();
                 }
-            };
-            subscribe();
-
-            // A task that ended before ProcTask was called raised its Finished to nobody; only
-            // its Status tells, without the failure message. Checked right after subscribing, as
-            // the task sets Status just before it raises Finished.
-            if (hasEnded()) {
-                this.Post(() => this.End(true, null));
-            }
-        }
-
-        protected override void OnFormClosed(FormClosedEventArgs e) {
-            this._unsubscribe();
-
-            base.OnFormClosed(e);
-        }
-
-        /// <summary>
-        /// Runs the action on the UI thread, after Load if the dialog is not loaded yet. Events
-        /// that arrive after the dialog has closed are dropped.
-        /// </summary>
-        protected void Post(Action action) {
-            lock (this._pending) {
-                if (!this._loaded) {
-                    this._pending.Add(action);
-
-                    return;
+                finally {
+                    task.Progressed -= progressed;
+                    task.Finished -= finished;
                 }
             }
-
-            if (this.IsDisposed || !this.IsHandleCreated) {
-                return;
-            }
-
-            try {
-                this.BeginInvoke(action);
-            }
-            catch (InvalidOperationException) {
-                // The handle was destroyed between the check and the call.
-            }
         }
 
-        protected void ShowProgress(string message, int total, int finished) {
+        protected override void OnLoad(EventArgs e) {
+            base.OnLoad(e);
+
+            this._events.Attach(this);
+        }
+
+        internal void ShowProgress(string message, int total, int finished) {
             if (this._ended) {
                 return;
             }
@@ -116,7 +75,7 @@ namespace Ralmevik.Cps {
         /// <summary>
         /// Closes the dialog once; a second Finished of the same task is ignored.
         /// </summary>
-        protected void End(bool success, string failureMsg) {
+        internal void End(bool success, string failureMsg) {
             if (this._ended) {
                 return;
             }
@@ -134,6 +93,49 @@ namespace Ralmevik.Cps {
             this._ended = true;
             this._cancel();
             this.Close();
+        }
+
+        /// <summary>
+        /// Passes a task's events to the dialog's UI thread; events that come before the dialog
+        /// has loaded wait for it, events after it has closed are dropped.
+        /// </summary>
+        protected class TaskEvents {
+            private readonly List<Action<Frm_Proccess>> _pending = new List<Action<Frm_Proccess>>();
+            private Frm_Proccess _form;
+
+            public void Post(Action<Frm_Proccess> action) {
+                lock (this._pending) {
+                    if (this._form == null) {
+                        this._pending.Add(action);
+
+                        return;
+                    }
+                }
+
+                this.Invoke(action);
+            }
+
+            public void Attach(Frm_Proccess form) {
+                lock (this._pending) {
+                    this._form = form;
+                    this._pending.ForEach(this.Invoke);
+                    this._pending.Clear();
+                }
+            }
+
+            private void Invoke(Action<Frm_Proccess> action) {
+                var form = this._form;
+                if (form.IsDisposed || !form.IsHandleCreated) {
+                    return;
+                }
+
+                try {
+                    form.BeginInvoke((Action)(() => action(form)));
+                }
+                catch (InvalidOperationException) {
+                    // The handle was destroyed between the check and the call.
+                }
+            }
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Ralmevik.Cps {
     /// hierarchy (Ralmevik.Cps.Host.PipeLine).
     /// </summary>
     public class frm_HostProccess : Frm_Proccess {
-        private frm_HostProccess() {
+        private frm_HostProccess(TaskEvents events, Action cancel) : base(events, cancel) {
         }
 
         /// <summary>
@@ -17,22 +17,24 @@ namespace Ralmevik.Cps {
         /// has ended or was cancelled.
         /// </summary>
         public static void ProcTask(PipeLineTask task, string caption) {
-            using (var frm = new frm_HostProccess()) {
-                EventHandler<TaskProgressEventArgs> progressed = (s, e) => frm.Post(() => frm.ShowProgress(e.Message, e.Task.TotalProgress, e.Task.FinishedProgress));
-                EventHandler<PipeLineTaskFinishArgs> finished = (s, e) => frm.Post(() => frm.End(e.Succes, e.FailureMsg));
+            var events = new TaskEvents();
+            EventHandler<TaskProgressEventArgs> progressed = (s, e) => events.Post(f => f.ShowProgress(e.Message, e.Task.TotalProgress, e.Task.FinishedProgress));
+            EventHandler<PipeLineTaskFinishArgs> finished = (s, e) => events.Post(f => f.End(e.Succes, e.FailureMsg));
+            task.Progressed += progressed;
+            task.Finished += finished;
 
-                frm.Text = caption;
-                frm.Bind(() => task.Status != PipeLineTaskResult.Continue,
-                         () => App.Instance.CancelHostPortCurrentProcess(),
-                         () => {
-                             task.Progressed += progressed;
-                             task.Finished += finished;
-                         },
-                         () => {
-                             task.Progressed -= progressed;
-                             task.Finished -= finished;
-                         });
-                frm.ShowDialog();
+            if (task.Status != PipeLineTaskResult.Continue) {
+                events.Post(f => f.End(true, null));
+            }
+
+            using (var frm = new frm_HostProccess(events, () => App.Instance.CancelHostPortCurrentProcess()) { Text = caption }) {
+                try {
+                    frm.ShowDialog();
+                }
+                finally {
+                    task.Progressed -= progressed;
+                    task.Finished -= finished;
+                }
             }
         }
     }

@@ -164,25 +164,28 @@ namespace Ralmevik.Cps.Tests
         [Fact]
         public void DoubleToneDecoderRefusesDuplicatePattern()
         {
-            byte free = 0;
+            byte[] free = null;
             OnPage<DoubleToneModule>("DoubleToneModule", (m, page) =>
             {
                 var types = m.Data.DoubleToneInfo.ToneTypeList;
                 var a = Field<ucDecoder>(page, "ucADecoder");
                 var b = Field<ucDecoder>(page, "ucBDecoder");
-                Assert.Equal(types[0].DecodeqType, ((LangchangeAbleText<byte>)a.Value).Value);
+                Func<ucDecoder, byte> pattern = d => ((LangchangeAbleText<byte>)d.Value).Value;
+                Assert.Equal(types[0].DecodeqType, pattern(a));
                 Assert.Equal(types[0].CallType, ((LangchangeAbleText<byte>)a.Combox2Value).Value);
                 var used = types.Select(t => t.DecodeqType).ToList();
-                free = Enumerable.Range(0, 15).Select(i => (byte)i).First(i => !used.Contains(i));
+                free = Enumerable.Range(0, 15).Select(i => (byte)i).Where(i => !used.Contains(i)).Take(2).ToArray();
+                b.SetDDLValue(o => ((LangchangeAbleText<byte>)o).Value == free[0]);
+                Assert.Equal(free[0], pattern(b));
                 // B's pattern is refused for A, which falls back to its own.
-                var bValue = ((LangchangeAbleText<byte>)b.Value).Value;
-                a.SetDDLValue(o => ((LangchangeAbleText<byte>)o).Value == bValue);
-                Assert.Equal(types[0].DecodeqType, ((LangchangeAbleText<byte>)a.Value).Value);
-                a.SetDDLValue(o => ((LangchangeAbleText<byte>)o).Value == free);
+                a.SetDDLValue(o => ((LangchangeAbleText<byte>)o).Value == free[0]);
+                Assert.Equal(types[0].DecodeqType, pattern(a));
+                a.SetDDLValue(o => ((LangchangeAbleText<byte>)o).Value == free[1]);
                 a.ValueOn = true;
             }, m =>
             {
-                Assert.Equal(free, m.Data.DoubleToneInfo.ToneTypeList[0].DecodeqType);
+                Assert.Equal(free[1], m.Data.DoubleToneInfo.ToneTypeList[0].DecodeqType);
+                Assert.Equal(free[0], m.Data.DoubleToneInfo.ToneTypeList[1].DecodeqType);
                 Assert.Equal(1, m.Data.DoubleToneInfo.ToneTypeList[0].ToneReply);
             });
         }
