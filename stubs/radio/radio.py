@@ -17,9 +17,6 @@ import tty
 import host
 import serial
 
-# The program sets its wait for a reply only after its write returns; an instant reply can be lost.
-SERIAL_REPLY_DELAY = 0.02
-
 
 class Radio:
     def __init__(self, image_path, password):
@@ -93,8 +90,6 @@ def main():
                 break
             del buf[:consumed]
             if reply:
-                if link is serial_link:
-                    time.sleep(SERIAL_REPLY_DELAY)
                 write_all(fd, reply)
 
 

@@ -140,10 +140,10 @@ namespace Ralmevik.Cps.Core.PipeLine
                     if (_currentTrip != null)
                     {
                         Ralmevik.NetStream.IBytesData data = _currentTrip.GetBytesData();
+                        _mre.Reset();
                         _netStream.Send(data);
 
                         _currentTrip.SendTime = DateTime.Now;
-                        _mre.Reset();
                         int waitms = _currentTrip.TimeoutDely != 0 ? _currentTrip.TimeoutDely : Settings.NetwaitInterval;
                         if (waitms < Settings.NetwaitInterval)
                         {
