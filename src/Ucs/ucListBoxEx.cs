@@ -1,6 +1,6 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.DTO;
 
@@ -45,9 +45,17 @@ namespace Ralmevik.Cps.Ucs
             SelectedItem = Items.Contains((byte)selectedFunc) ? (object)(byte)selectedFunc : null;
         }
 
+        /// <summary>
+        /// The function's text, as KeyFuncDefItem names it in the current language.
+        /// </summary>
         private static string FuncText(byte f)
         {
-            return Enum.IsDefined(typeof(OneKeyCallFunc), f) ? ((OneKeyCallFunc)f).ToString() : f.ToString();
+            var item = new KeyFuncDefItem(f);
+            if (App.Instance.ModuleService != null)
+            {
+                item.ChangeLanguage(App.Instance.ModuleService.I18N);
+            }
+            return item.FuncText;
         }
 
         protected override void OnMeasureItem(MeasureItemEventArgs e)

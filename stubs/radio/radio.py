@@ -11,7 +11,6 @@ import argparse
 import os
 import struct
 import sys
-import time
 import tty
 
 import host

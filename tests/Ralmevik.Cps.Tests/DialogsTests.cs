@@ -45,7 +45,7 @@ namespace Ralmevik.Cps.Tests
         /// form, closes every message box (Mono's MessageBoxForm) recording its text, and closes
         /// everything after 10 s, which fails the test.
         /// </summary>
-        private static List<string> RunModal(Action show, Action<Form> whenShown = null)
+        internal static List<string> RunModal(Action show, Action<Form> whenShown = null)
         {
             var boxes = new List<string>();
             var start = DateTime.Now;
@@ -150,6 +150,33 @@ namespace Ralmevik.Cps.Tests
                     Directory.Delete(dir);
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// The serial read as MainForm runs it, ReadRadioFast then Frm_Proccess, against the stand-in
+    /// radio.
+    /// </summary>
+    [Collection("Radio")]
+    public class DialogsRadioTests
+    {
+        private readonly RadioFixture _radio;
+
+        public DialogsRadioTests(RadioFixture radio)
+        {
+            _radio = radio;
+            App.Instance.ModuleService = new DefaultModuleService((MainForm)null);
+        }
+
+        [Fact]
+        public void ProgressShowsTheFailureOfAReadThatFailsAtOnce()
+        {
+            // A wrong password comes back before the dialog is built.
+            var boxes = DialogsTests.RunModal(() => Frm_Proccess.ProcTask(App.Instance.ReadRadioFast(_radio.PortName, "9999")));
+
+            // The failed read keeps its port open (App closes it only after a success).
+            App.Instance.CancelCurrentProcess();
+            Assert.Equal(new[] { App.Instance.ModuleService.I18N.GetString("Cps.Task.PwdError") }, boxes);
         }
     }
 }
