@@ -147,11 +147,12 @@ namespace Ralmevik.Cps.Data
             w.Write(RESERVED);
             // A list with no entries writes only the count and reserved fields.
             if (ChannelList.Count <= 0) return;
-            // Sorting by index puts used channels first and empty slots (0xFFFF) last.
-            ChannelList = ChannelList.OrderBy(t => t.Index).ToList();
-            for (int i = 0; i < ChannelList.Count; i++)
+            // Sorting by index puts used channels first and empty slots (0xFFFF) last. The list
+            // itself keeps each channel at the position of its index, as R and CreateNew expect.
+            var sorted = ChannelList.OrderBy(t => t.Index).ToList();
+            for (int i = 0; i < sorted.Count; i++)
             {
-                var item = ChannelList[i];
+                var item = sorted[i];
                 if (item.Available)
                 {
                     w.Write(item.Index);
@@ -197,12 +198,12 @@ namespace Ralmevik.Cps.Data
 
             // Moves past any record slots beyond the list so that the names start after the full
             // record area.
-            var ll = MAX_CHANNEL_NUM - ChannelList.Count;
+            var ll = MAX_CHANNEL_NUM - sorted.Count;
             if (ll > 0)
                 w.Seek(ll * SIZE_OF_CHANNEL_INFORMATION, SeekOrigin.Current);
-            for (int i = 0; i < ChannelList.Count; i++)
+            for (int i = 0; i < sorted.Count; i++)
             {
-                w.WriteStringGBKWithMaxLength(ChannelList[i].Name, SIZE_OF_CHANNEL_NAME);
+                w.WriteStringGBKWithMaxLength(sorted[i].Name, SIZE_OF_CHANNEL_NAME);
             }
         }
 

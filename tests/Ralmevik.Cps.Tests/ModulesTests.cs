@@ -68,5 +68,17 @@ namespace Ralmevik.Cps.Tests
                 again.Ch.ChannelList.FindAll(a => a.Available).Select(a => a.Name));
             Assert.Equal(3, again.Ct.L.Count);
         }
+
+        [Fact]
+        public void CreatingAChannelAfterASaveKeepsTheOtherChannels()
+        {
+            App.Instance.ModuleService = new DefaultModuleService((MainForm)null);
+            var data = new DataLayout(File.ReadAllBytes(SamplePath()));
+            data.Ch.ChannelList[2] = new ChannelData { Index = 0xFFFF };
+            data.W(true);
+
+            Assert.Equal(2, data.Ch.CreateNew().Index);
+            Assert.Equal("Digital 4", data.Ch.ChannelList[3].Name);
+        }
     }
 }
