@@ -297,9 +297,9 @@ namespace Ralmevik.Cps.Host.Tasks
 
             retryConnectTime = 0;
             _cpsOvriderWriteBodyBlockCount++;
-            // Steps progress every (blocks / 12) blocks. With fewer than 12 blocks the divisor is
-            // 0 and this throws DivideByZeroException.
-            if (_cpsOvriderWriteBodyBlockCount % (_cpsWriteBodyBlockCount / 12) == 0)
+            // Steps progress every (blocks / 12) blocks, and every block when there are fewer
+            // than 12.
+            if (_cpsOvriderWriteBodyBlockCount % Math.Max(1, _cpsWriteBodyBlockCount / 12) == 0)
             {
                 FinishedProgress++;
             }
