@@ -124,6 +124,9 @@ namespace Ralmevik.Cps.Modules
             };
             editor.Dock = DockStyle.Fill;
             f.Controls.Add(editor);
+            // The editors close by hiding the form; Mono then ends ShowDialog but leaves the owner
+            // disabled, which a DialogResult avoids.
+            f.VisibleChanged += (s, e) => { if (!f.Visible && f.Modal) { f.DialogResult = DialogResult.Cancel; } };
             components.Add(f);
             return f;
         }
