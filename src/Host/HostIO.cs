@@ -146,7 +146,7 @@ namespace Ralmevik.Cps.Host
                     frame[2] = (byte)body.Length;
                     frame[3] = (byte)(body.Length >> 8);
                     body.CopyTo(frame, 4);
-                    frame[frame.Length - 1] = Xor(frame, 1, frame.Length - 2);
+                    frame[frame.Length - 1] = UePacket.Crc(new ArraySegment<byte>(frame, 1, frame.Length - 2));
 
                     serialPort.DiscardInBuffer();
                     serialPort.Write(frame, 0, frame.Length);
@@ -162,7 +162,7 @@ namespace Ralmevik.Cps.Host
                     byte[] rest = new byte[len + 1];
                     ReadExactly(serialPort, rest, 0, rest.Length);
 
-                    if (len < 1 || head[1] != op || (Xor(head, 1, 3) ^ Xor(rest, 0, len)) != rest[len] || rest[0] != 0)
+                    if (len < 1 || head[1] != op || (UePacket.Crc(new ArraySegment<byte>(head, 1, 3)) ^ UePacket.Crc(new ArraySegment<byte>(rest, 0, len))) != rest[len] || rest[0] != 0)
                     {
                         return HOST_RESULT.FAIL;
                     }
@@ -189,16 +189,6 @@ namespace Ralmevik.Cps.Host
                 offset += n;
                 count -= n;
             }
-        }
-
-        private static byte Xor(byte[] bytes, int offset, int count)
-        {
-            byte x = 0;
-            for (int i = offset; i < offset + count; i++)
-            {
-                x ^= bytes[i];
-            }
-            return x;
         }
     }
 }
