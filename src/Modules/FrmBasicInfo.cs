@@ -83,10 +83,8 @@ namespace Ralmevik.Cps.Modules
             if (this.InvokeRequired) { this.Invoke(new MethodInvoker(this.BindUi)); return; }
             if (_m.Data == null) { return; }
             this.txt_Sn.Value = this._m.Data.BasicInfo.Sn;
-            this.txt_ModelName.Value = "HR Series";
-            // Name and code are fixed strings for this model rather than values read from Data, so
-            // CollectValues writes these constants back.
-            this.txt_ModelNum.Value = "HR-220M";
+            this.txt_ModelName.Value = this._m.Data.BasicInfo.DeviceName;
+            this.txt_ModelNum.Value = this._m.Data.BasicInfo.KindCode;
             this.txt_ModelType.Value = this._m.Data.BasicInfo.MechineType;
             this.txt_FrequencyRange.Value = this._m.Data.BasicInfo.HzRange;
             this.txt_DataVersion.Value = DeviceVerNamingCovention.Create(this._m.Data.BasicInfo.Ver);

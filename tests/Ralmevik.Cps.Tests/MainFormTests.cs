@@ -114,6 +114,37 @@ namespace Ralmevik.Cps.Tests
         }
 
         [Fact]
+        public void RcaCodeplugSavedWithItsBasicInfoPageReopens()
+        {
+            var title = Settings.Title;
+            var target = Path.GetTempFileName();
+            try
+            {
+                Settings.ReTryLoad(Samples("rca", "Settings.cfg"));
+                Settings.ReTryLoad(Samples("rca", "RT-D1.ini"));
+                App.Instance.LoadFile(Samples("rca", "sample.accps"));
+                var file = App.Instance.CurrentFile;
+                // The page is built as when it is shown; Save collects every module's values.
+                Assert.NotNull(App.Instance.ModuleService.GetModule("BasicInfoModule").ModulePanel);
+                file.Modules.ForEach(x => x.CollectValues());
+                file.SaveFileNew(target);
+
+                App.Instance.LoadFile(target);
+                var basic = (BasicInfoModule)App.Instance.ModuleService.GetModule("BasicInfoModule");
+                Assert.Equal("RT-D1", basic.Data.BasicInfo.KindCode);
+            }
+            finally
+            {
+                App.Instance.CloseCurrentFile();
+                Settings.IsRCA = false;
+                Settings.IsIXBETIA = false;
+                Settings.ModuleNumberRCA = "";
+                Settings.Title = title;
+                File.Delete(target);
+            }
+        }
+
+        [Fact]
         public void ChangingTheLanguageRenamesTheTreeCaptions()
         {
             App.Instance.LoadFile(Samples("sample.accps"));
