@@ -86,22 +86,19 @@ namespace Ralmevik.Cps.Tests
             }
         }
 
-        [Fact]
-        public void RcaSettingsOpenOnlyTheirKindOfCodeplug()
+        /// <summary>
+        /// Runs the test under the RCA sample's settings: Settings.cfg, then the model .ini that
+        /// CustomMainForm.BindIConfigMenu loads; the plain settings come back afterwards.
+        /// </summary>
+        private static void UnderRcaSettings(Action run)
         {
             var title = Settings.Title;
             try
             {
-                // Settings.cfg, then the model .ini that CustomMainForm.BindIConfigMenu loads.
                 Settings.ReTryLoad(Samples("rca", "Settings.cfg"));
                 Settings.ReTryLoad(Samples("rca", "RT-D1.ini"));
                 Assert.True(Settings.IsRCA);
-
-                App.Instance.LoadFile(Samples("rca", "sample.accps"));
-                Assert.Equal("RX Group 1", App.Instance.CurrentFile.Data.Rg.List[0].Name);
-
-                Settings.ModuleNumberRCA = "XX-1";
-                Assert.Throws<CustomErrorConfigException>(() => App.Instance.LoadFile(Samples("rca", "sample.accps")));
+                run();
             }
             finally
             {
@@ -114,32 +111,40 @@ namespace Ralmevik.Cps.Tests
         }
 
         [Fact]
+        public void RcaSettingsOpenOnlyTheirKindOfCodeplug()
+        {
+            UnderRcaSettings(() =>
+            {
+                App.Instance.LoadFile(Samples("rca", "sample.accps"));
+                Assert.Equal("RX Group 1", App.Instance.CurrentFile.Data.Rg.List[0].Name);
+
+                Settings.ModuleNumberRCA = "XX-1";
+                Assert.Throws<CustomErrorConfigException>(() => App.Instance.LoadFile(Samples("rca", "sample.accps")));
+            });
+        }
+
+        [Fact]
         public void RcaCodeplugSavedWithItsBasicInfoPageReopens()
         {
-            var title = Settings.Title;
             var target = Path.GetTempFileName();
             try
             {
-                Settings.ReTryLoad(Samples("rca", "Settings.cfg"));
-                Settings.ReTryLoad(Samples("rca", "RT-D1.ini"));
-                App.Instance.LoadFile(Samples("rca", "sample.accps"));
-                var file = App.Instance.CurrentFile;
-                // The page is built as when it is shown; Save collects every module's values.
-                Assert.NotNull(App.Instance.ModuleService.GetModule("BasicInfoModule").ModulePanel);
-                file.Modules.ForEach(x => x.CollectValues());
-                file.SaveFileNew(target);
+                UnderRcaSettings(() =>
+                {
+                    App.Instance.LoadFile(Samples("rca", "sample.accps"));
+                    var file = App.Instance.CurrentFile;
+                    // The page is built as when it is shown; Save collects every module's values.
+                    Assert.NotNull(App.Instance.ModuleService.GetModule("BasicInfoModule").ModulePanel);
+                    file.Modules.ForEach(x => x.CollectValues());
+                    file.SaveFileNew(target);
 
-                App.Instance.LoadFile(target);
-                var basic = (BasicInfoModule)App.Instance.ModuleService.GetModule("BasicInfoModule");
-                Assert.Equal("RT-D1", basic.Data.BasicInfo.KindCode);
+                    App.Instance.LoadFile(target);
+                    var basic = (BasicInfoModule)App.Instance.ModuleService.GetModule("BasicInfoModule");
+                    Assert.Equal("RT-D1", basic.Data.BasicInfo.KindCode);
+                });
             }
             finally
             {
-                App.Instance.CloseCurrentFile();
-                Settings.IsRCA = false;
-                Settings.IsIXBETIA = false;
-                Settings.ModuleNumberRCA = "";
-                Settings.Title = title;
                 File.Delete(target);
             }
         }
