@@ -76,6 +76,8 @@ namespace Ralmevik.Cps.AT
 
             // The result is passed through Invoke because the form's controls may only be changed
             // on the UI thread.
+            isComplete = true;
+            threadProgress.Join();
             this.Invoke(new delgHandleCommunicationResult(handleCommunicationResult), statusresult);
 
         }
@@ -85,8 +87,8 @@ namespace Ralmevik.Cps.AT
         private void Task_GetProgress()
         {
             int value = 0;
-            // Runs only while isComplete is true; once it is false the bar jumps straight to 100.
-            while (isComplete)
+            // Runs only while isComplete is false; once it is true the bar jumps straight to 100.
+            while (!isComplete)
             {
                 // Steps are 10, 20 … 100, one every 300 ms, so the bar never passes 100.
                 if (value <= 90)
@@ -99,7 +101,7 @@ namespace Ralmevik.Cps.AT
             this.Invoke(new delgUpdateProgress(updateProgress), "...", 100);
         }
 
-        bool isComplete;
+        volatile bool isComplete;
         #endregion
         #region 控件响应
         private void pB_btnStart_Click(object sender, EventArgs e)
@@ -110,10 +112,11 @@ namespace Ralmevik.Cps.AT
             pB_btnStart.Enabled = false;
             if (InitSerial(Settings.PortName, Settings.baudRateHigh, true))
             {
-                threadCommunication = new Thread(Task_ProcessCommunication);
-                threadCommunication.Start();
+                isComplete = false;
                 threadProgress = new Thread(Task_GetProgress);
                 threadProgress.Start();
+                threadCommunication = new Thread(Task_ProcessCommunication);
+                threadCommunication.Start();
             }
             else
             {
