@@ -78,6 +78,8 @@ namespace Ralmevik.Cps.AT
                 cmdCode = text
             };
             CurrentCode = text;
+            ReplyFlag = false;
+            strReply = "";
             // The reply is read as a fixed number of bytes that depends on the command, so this
             // value has to be set before the tasks run.
             count = GetResulfCount(text);
@@ -87,8 +89,8 @@ namespace Ralmevik.Cps.AT
             // 0xA5 marker, wait, read reply) has finished by the time this returns, and ReplyFlag
             // and strReply are already set.
             cmd.TryExecute(1);
-            // ReplyFlag is only cleared inside the reply handler. If a step fails before that
-            // handler runs, the flag and text left by the previous command are returned.
+            // ReplyFlag and strReply are cleared before the chain runs. If a step fails before the
+            // reply handler runs, the flag stays false and the text stays empty.
             if (ReplyFlag)
                 return new SendLineAndRcvResult()
                 {
