@@ -40,10 +40,11 @@ namespace Ralmevik.Cps.AT
             {
                 return false;
             }
-            if (SerialWay == null)
+            if (SerialWay != null)
             {
-                SerialWay = new HostIo(serialPortName);
+                SerialWay.Close();
             }
+            SerialWay = new HostIo(serialPortName);
             SerialWay.Open();
             SerialPortOpend?.Invoke(null);
 
@@ -91,14 +92,13 @@ namespace Ralmevik.Cps.AT
         {
             var cmd_connect = ATCmdSimple.Create(ATCmdSimple.SimpleCmds.DMOCONNECT);
             var r = SendGetAT(cmd_connect);
-            // The third attempt passes 1000 as tryTimes, not as a delay, so it may send the
-            // command up to 1000 more times.
+            // The third attempt makes a single try and passes 1000 as the delay.
             if (r == null || r.Command != cmd_connect.Command)
             {
                 r = SendGetAT(cmd_connect);
                 if (r == null || r.Command != cmd_connect.Command)
                 {
-                    r = SendGetAT(cmd_connect, 1000);
+                    r = SendGetAT(cmd_connect, 1, 1000);
                     if (r == null || r.Command != cmd_connect.Command)
                     {
                         return false;
