@@ -225,6 +225,7 @@ namespace Ralmevik.Cps.Core.PipeLine
                 {
                     Status = PipeLineTaskResult.Failure;
                     ThrowOnFinished(new PipeLineTaskFinishArgs(this, false, "读取数据超时."));
+                    return;
                 }
                 else if (nextTrip.FinishType == TripFinishType.Success)
                 {
@@ -234,8 +235,8 @@ namespace Ralmevik.Cps.Core.PipeLine
                     // header reply.
                     Status = (crc[0] != DataCrc[0] || crc[1] != DataCrc[1]) ? PipeLineTaskResult.Failure : PipeLineTaskResult.Success;
                 }
-                // On timeout Status is already Failure, so this second finish event also reports
-                // failure.
+                // A timeout has already returned above, so this finish event reports the CRC
+                // check result.
                 ThrowOnFinished(new PipeLineTaskFinishArgs(this, Status == PipeLineTaskResult.Success, "读取数据结束"));
             };
             _context.Enqueue(nextTrip);
