@@ -98,8 +98,8 @@ namespace Ralmevik.Cps.Core.PipeLine
             }
             SuccessProgress += 1;
             ThrowOnTripFinished(trip);
-            // Completion is only signalled when the last finished trip has BreakIfFailure off.
-            if (FinishedProgress == TotalProgress && !trip.BreakIfFailure)
+            // Completion is signalled when the last trip has finished.
+            if (FinishedProgress == TotalProgress)
             {
                 Status = PipeLineTaskResult.Success;
                 ThrowOnFinished(new PipeLineTaskFinishArgs(this));
