@@ -556,9 +556,18 @@ namespace Ralmevik.Cps
                                 }
                                 App.Instance.CurrentFile.FilePath = sfd.FileName;
                             }
-                            App.Instance.CurrentFile.Modules.ForEach(m => m.CollectValues());
-                            App.Instance.CurrentFile.SaveFileNew();
-                            MessageBoxEx.Info("G.Info", "Main.SaveFileSuccess");
+                            try
+                            {
+                                App.Instance.CurrentFile.Modules.ForEach(m => m.CollectValues());
+                                App.Instance.CurrentFile.SaveFileNew();
+                                MessageBoxEx.Info("G.Info", "Main.SaveFileSuccess");
+                            }
+                            catch (Exception ex)
+                            {
+                                MessageBoxEx.Exception("G.Exception", "Main.SaveFileException", ex);
+                                e.Cancel = true;
+                                return;
+                            }
                         }
                         break;
                     case DialogResult.Cancel:
