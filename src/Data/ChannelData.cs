@@ -65,7 +65,9 @@ namespace Ralmevik.Cps.Data
                 RxFreq = this.RxFreq,
                 TxFreq = this.TxFreq,
                 TxContactsIndex = this.TxContactsIndex,
+                PttStrategy = this.PttStrategy,
                 Reserved3 = this.Reserved3,
+                NScambler = this.NScambler,
                 CC = this.CC,
                 Slot = this.Slot,
                 Polite = this.Polite,
@@ -87,6 +89,8 @@ namespace Ralmevik.Cps.Data
                 PttIdIdx = this.PttIdIdx,
                 Reserved = this.Reserved,
                 RxGroupListIndex = this.RxGroupListIndex,
+                Roaming = this.Roaming,
+                EnhanceEncryptionIdex = this.EnhanceEncryptionIdex,
                 Available = this.Available,
                 TailToneSwitch = this.TailToneSwitch
             };
@@ -96,6 +100,7 @@ namespace Ralmevik.Cps.Data
             // Flag values are copied by a round trip through their byte form, giving the clone its
             // own BitValues1 instance.
             result.BValues1.Read(BValues1.ToByte());
+            result.BitValues2.Read(BitValues2.ToByte());
             return result;
         }
 
