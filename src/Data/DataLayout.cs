@@ -183,6 +183,7 @@ namespace Ralmevik.Cps.Data
                     
                     // Modules are read in header table order, each at its own offset. Table order
                     // does not have to match their order in the body.
+                    long end = r.BaseStream.Position;
                     Header.ModulesInfo.ForEach(m =>
                     {
                         // A null result means an unknown module code.
@@ -200,6 +201,7 @@ namespace Ralmevik.Cps.Data
                         Console.WriteLine("数据模块偏移地址 " + ModulePtr.ToString());
                         r.BaseStream.Seek(ModulePtr, SeekOrigin.Begin);
                         md.R(r);
+                        end = Math.Max(end, r.BaseStream.Position);
 
                         // The typed properties are chosen by the entry's index byte, while the
                         // object was built from its code. A module whose index is not listed here
@@ -284,11 +286,14 @@ namespace Ralmevik.Cps.Data
                         ModuleDatas.Add(md);
                     });
                     
-                    // The 4-byte tail value is optional. When fewer than 4 bytes remain, MagicNum
-                    // stays null and W writes no tail.
-                    if (r.BaseStream.Position + 4 <= r.BaseStream.Length)
+                    // The 4-byte tail value is optional and follows 2 padding bytes after the module
+                    // that ends furthest into the body, as W writes them. When fewer than 6 bytes
+                    // remain, MagicNum stays null and W writes no tail.
+                    r.BaseStream.Seek(end, SeekOrigin.Begin);
+                    if (r.BaseStream.Position + 6 <= r.BaseStream.Length)
                     {
                         // 防止有丢弃CPS数据尾标志长度，这里需要注意CPS数据尾标志不应该去掉的，暂时用MagicNum具有可空特性进行处理
+                        r.ReadBytes(2);
                         MagicNum = r.ReadUInt32();
                     }
                 }
@@ -553,6 +558,7 @@ namespace Ralmevik.Cps.Data
                     });
 
                     //计算规则，数据模块内容字节数 + 2个字节 + 数据尾标志字节
+                    ms.Seek(0, SeekOrigin.End);
                     w.Write(new byte[2]);
 
                     // The tail is written only when one was read, so the file length stays the
