@@ -128,10 +128,10 @@ namespace Ralmevik.Cps.Data
             w.Write(t, 1, 3);
 
             w.Write(ParamsLength);
-            // When ParamsLength is above 0, ParamsBytes has to be set and hold that many bytes.
+            // When ParamsLength is above 0, ParamsBytes is written, or that many zero bytes when it is unset.
             if (ParamsLength > 0)
             {
-                w.Write(ParamsBytes);
+                w.Write(ParamsBytes ?? new byte[ParamsLength]);
             }
         }
     }
