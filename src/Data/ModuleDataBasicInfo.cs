@@ -60,7 +60,7 @@ namespace Ralmevik.Cps.Data
             // HzRange is expected as "min MHz-max MHz", e.g. "136MHz-174MHz" gives MinFreq 136 and
             // MaxFreq 174; other shapes leave both values unchanged.
             var fsplit = BasicInfo.HzRange.ToUpper().Split('-');
-            if (fsplit.Length == 2)
+            if (fsplit.Length == 2 && fsplit[0].IndexOf("MHZ") >= 0)
             {
                 var usubidx = fsplit[0].IndexOf("MHZ");
                 var minstr = fsplit[0].Substring(0, usubidx);
