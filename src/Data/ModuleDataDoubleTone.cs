@@ -189,13 +189,13 @@ namespace Ralmevik.Cps.Data
                 // Content is rebuilt from DTMFCode each time. Text that does not parse as hex
                 // becomes null and is written as length 0 with a zeroed field.
                 DoubleToneInfo.Contact.ContactList[i].Content = !string.IsNullOrEmpty(DoubleToneInfo.Contact.ContactList[i].DTMFCode) ? PraseStringToBytes(DoubleToneInfo.Contact.ContactList[i].DTMFCode) : null;
-                int len = DoubleToneInfo.Contact.ContactList[i].Content == null ? 0 : DoubleToneInfo.Contact.ContactList[i].Content.Length;
+                int len = DoubleToneInfo.Contact.ContactList[i].Content == null ? 0 : Math.Min(DoubleToneInfo.Contact.ContactList[i].Content.Length, 16);
                 w.Write((byte)len);
                 w.Write(DoubleToneInfo.Contact.ContactList[i].DTMFIndex);
                 w.Write(new byte[2]);
                 if (len > 0)
                 {
-                    w.Write(DoubleToneInfo.Contact.ContactList[i].Content);
+                    w.Write(DoubleToneInfo.Contact.ContactList[i].Content, 0, len);
                     var remain = 16 - len;
                     if (remain > 0)
                     {
