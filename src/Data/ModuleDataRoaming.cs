@@ -97,12 +97,12 @@ namespace Ralmevik.Cps.Data
             }
 
 
-            // Counts the unused slots at 20 bytes each. A failed read of the tail is ignored, so a
-            // short image still loads the lists.
+            // Counts the unused slots at 20 bytes each, or 36 with names. A failed read of the tail
+            // is ignored, so a short image still loads the lists.
             var k = 8 - VaildCnt;
             try
             {
-                r.ReadBytes(k * 10 * 2);
+                r.ReadBytes(k * (10 * 2 + (isName ? 16 : 0)));
             }
             catch
             {
@@ -151,7 +151,7 @@ namespace Ralmevik.Cps.Data
 
             // The header writes VaildCnt but the loop writes List.Count slots; both must agree for
             // the tail padding to be right.
-            var bs2 = new byte[(8 - VaildCnt) * 10 * 2];
+            var bs2 = new byte[(8 - VaildCnt) * (10 * 2 + (isName ? 16 : 0))];
             w.Write(bs2);
         }
 
