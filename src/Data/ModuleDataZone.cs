@@ -191,9 +191,9 @@ namespace Ralmevik.Cps.Data
             }
 
             // The name is based on the highest existing Index plus 2. For example, if the highest
-            // index is 3, the name is "Zone 5". Max throws on an empty list, so this needs at
-            // least one zone. A "*" is appended until the name is unique.
-            var Name = "Zone " + (ZoneInfoList.Max(t => t.Index) + 2);
+            // index is 3, the name is "Zone 5". An empty list gives "Zone 1". A "*" is appended
+            // until the name is unique.
+            var Name = "Zone " + (ZoneInfoList.Count == 0 ? 1 : ZoneInfoList.Max(t => t.Index) + 2);
 
             while (ZoneInfoList.Exists(t => t.Name == Name))
             {
