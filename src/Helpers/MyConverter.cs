@@ -18,7 +18,7 @@ namespace Ralmevik.Cps.Helpers
             IntPtr ptr = Marshal.AllocHGlobal(length);
             try
             {
-                Marshal.StructureToPtr(structure, ptr, true);
+                Marshal.StructureToPtr(structure, ptr, false);
                 Marshal.Copy(ptr, byteArray, 0, length);
             }
             finally
