@@ -30,9 +30,8 @@ namespace Ralmevik.Cps.Host
         {
             get
             {
-                // Throws NullReferenceException after Close, because Close sets the port field to
-                // null.
-                return _serialPort.IsOpen;
+                // Reports false after Close, because Close sets the port field to null.
+                return _serialPort != null && _serialPort.IsOpen;
             }
         }
         public string PortName { get; private set; }
@@ -298,6 +297,10 @@ namespace Ralmevik.Cps.Host
         {
             // Stale bytes are discarded only when the port is opened here; an already-open port
             // keeps whatever is in its buffers.
+            if (_serialPort == null)
+            {
+                BuildHostPortStream();
+            }
             if (!_serialPort.IsOpen)
             {
                 _serialPort.Open();
