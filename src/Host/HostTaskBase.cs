@@ -23,9 +23,10 @@ namespace Ralmevik.Cps.Host
         private HOST_RESULT rez = HOST_RESULT.BUSY;
         /// <summary>
         /// The timer is static and created once by the first task, so all tasks share one timeout;
-        /// its Elapsed handler captures the first instance and reads that instance's result.
+        /// its Elapsed handler reads the result of the task that last started it.
         /// </summary>
         private static Timer _timer;
+        private static HostTaskBase _currentTask;
 
         /// <summary>
         /// 是否完全成功，若命应答不正确或存在不为成功的情况则都视为失败
@@ -64,9 +65,10 @@ namespace Ralmevik.Cps.Host
                 _timer.Elapsed += delegate
                 {
 
-                    if (rez != HOST_RESULT.SUCCESS)
+                    var task = _currentTask;
+                    if (task != null && task.rez != HOST_RESULT.SUCCESS)
                     {
-                        ThrowFinished(false);
+                        task.ThrowFinished(false);
                     }
                 };
             }
@@ -79,6 +81,7 @@ namespace Ralmevik.Cps.Host
             {
                 // The timer is started before the blocking exchange so a radio that never answers
                 // still produces a finish event.
+                _currentTask = this;
                 _timer.Start();
                 rez = ExecProcess(serialPort);
                 var success = rez == HOST_RESULT.SUCCESS;
@@ -159,9 +162,9 @@ namespace Ralmevik.Cps.Host
             }
             catch (Exception)
             {
+                return false;
             }
-            // Any exception while parsing is swallowed, so this returns false only on a reply
-            // command mismatch.
+            // Any exception while parsing, or a reply command mismatch, returns false.
             return true;
         }
 
