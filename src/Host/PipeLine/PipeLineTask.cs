@@ -70,7 +70,7 @@ namespace Ralmevik.Cps.Host.PipeLine
 
         // Success is raised only when every appended trip has completed; for example 3 of 3
         // finished raises it, 2 of 3 does not.
-        if (FinishedProgress == TotalProgress)
+        if (SuccessProgress == TotalProgress)
         {
           //成功检查
           Status = PipeLineTaskResult.Success;
