@@ -47,9 +47,10 @@ namespace Ralmevik.Cps.Host.Tasks
             // passes, for example 0x8200 or 0x1820.
             if (!_commandAddress.ToString("X").Contains("820"))
             {
-                // There is no return after this, so the cancel packet is still sent and a second
-                // finish event can follow this one.
+                // The task finishes here; no cancel packet is sent.
+                Status = PipeLineTaskResult.Failure;
                 ThrowOnFinished(new PipeLineTaskFinishArgs(this, false, "Cps.Task.CancelReadHostTimeout"));
+                return PipeLineTaskResult.Failure;
             }
             HostCancelPacketTask hostCancelTask = new HostCancelPacketTask(_commandAddress);
             hostCancelTask.TaskFinished += (s, eve) =>
