@@ -371,6 +371,14 @@ namespace Ralmevik.Cps.Host.Tasks
             new System.Threading.Thread(new ThreadStart(() =>
             {
                 System.Console.WriteLine(string.Format("读取body长度/512  bytes：{0}，读取数据块位 _cpsBodyBlockCount：{1}", bodyLength, _cpsBodyBlockCount));
+                if (_cpsBodyDataCount == (_cpsBodyBlockCount - 1))
+                {
+                    ReadCPSDataTaskInstance =
+                        new ReadCPSDataTask(bodyLength - _byteCnt * _cpsBodyDataCount, _byteCnt * _cpsBodyDataCount);
+                    ReadCPSDataTaskInstance.TaskFinished += ReadBodyDataTask_TaskFinished;
+                    _pipeLineContext.Enqueue(ReadCPSDataTaskInstance);
+                    return;
+                }
                 ReadCPSDataTaskInstance =
                     new ReadCPSDataTask(_byteCnt, _byteCnt * _cpsBodyDataCount);
                 ReadCPSDataTaskInstance.TaskFinished += ReadBodyDataTask_OnDataRcv;
