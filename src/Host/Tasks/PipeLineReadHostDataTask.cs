@@ -608,6 +608,13 @@ namespace Ralmevik.Cps.Host.Tasks
                 Console.WriteLine("读取body长度/4  bytes：" + ralLength + "，读取数据块位 _cpsBodyBlockCount：" + _cpsBodyBlockCount);
                 // The first block starts at CpsBodyAddr plus _byteCnt*4*_cpsBodyDataCount bytes.
                 // Each block covers 512 words, which is 2048 bytes of address space.
+                if (_cpsBodyBlockCount == 1)
+                {
+                    _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr + (uint)(_byteCnt * 4 * _cpsBodyDataCount), ralLength);
+                    _readBodyDataTask.TaskFinished += ReadBodyDataTask_TaskFinished;
+                    _pipeLineContext.Enqueue(_readBodyDataTask);
+                    return;
+                }
                 _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr + (uint)(_byteCnt * 4 * _cpsBodyDataCount), _byteCnt);
                 _pipeLineContext.Enqueue(_readBodyDataTask);
                 _readBodyDataTask.TaskFinished += ReadBodyDataTask_OnDataRcv;
@@ -650,7 +657,7 @@ namespace Ralmevik.Cps.Host.Tasks
                 // read, it asks for 1251 - 1024 = 227 words.
                 if (_cpsBodyDataCount == _cpsBodyBlockCount - 1)
                 {
-                    _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr + (uint)(_byteCnt * 4 * _cpsBodyDataCount), _readHeaderDataTask.BodyLength / 4 - _byteCnt * _cpsBodyDataCount);
+                    _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr + (uint)(_byteCnt * 4 * _cpsBodyDataCount), (_readHeaderDataTask.BodyLength + 3) / 4 - _byteCnt * _cpsBodyDataCount);
                     _readBodyDataTask.TaskFinished += ReadBodyDataTask_TaskFinished;
                     _pipeLineContext.Enqueue(_readBodyDataTask);
                     return;
@@ -666,7 +673,7 @@ namespace Ralmevik.Cps.Host.Tasks
         {
             // The final read is checked against the remaining words times 4 bytes. When the body
             // length is not a multiple of 4, this can be up to 3 bytes more than BodyLength.
-            if (!e.Succees || _readBodyDataTask.ResultBytes == null || _readBodyDataTask.ResultBytes.Length != (_readHeaderDataTask.BodyLength / 4 - _byteCnt * _cpsBodyDataCount) * 4)
+            if (!e.Succees || _readBodyDataTask.ResultBytes == null || _readBodyDataTask.ResultBytes.Length != ((_readHeaderDataTask.BodyLength + 3) / 4 - _byteCnt * _cpsBodyDataCount) * 4)
             {
                 if (retryConnectTime < 10)
                 {
