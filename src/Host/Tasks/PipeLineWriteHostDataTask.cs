@@ -315,14 +315,14 @@ namespace Ralmevik.Cps.Host.Tasks
         }
         private void _getRxBufAddrTask_TaskFinished(object sender, HostTaskResultEventArgs e)
         {
-            // A bad RX buffer address also restarts from the command-address read.
+            // A bad RX buffer address retries this same read.
             if (!e.Succees || _getRxBufAddrTask.ResultAddress == 0 || !System.Convert.ToString(_getRxBufAddrTask.ResultAddress, 16).Contains("820"))
             {
                 if (retryConnectTime < 10)
                 {
                     retryConnectTime++;
                     _pipeLineContext.Reset();
-                    _pipeLineContext.Enqueue(_getComandAddrTask);
+                    _pipeLineContext.Enqueue(_getRxBufAddrTask);
                     return;
                 }
                 else
