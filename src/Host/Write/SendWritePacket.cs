@@ -222,20 +222,23 @@ namespace Ralmevik.Cps.Host.Write
             CpsCommandAddress = address;
         }
         /// <summary>
-        /// Unlike most tasks here, the activate step is sent even when suspend fails, and the
-        /// result of the command write is ignored; the return value reflects only the activate
-        /// write.
+        /// As in most tasks here, each step is sent only when the previous one succeeded, and the
+        /// first failing result is returned.
         /// </summary>
         protected override HOST_RESULT ExecProcess(SerialPort serialPort)
         {
-            HOST_RESULT result1;
+            HOST_RESULT result1 = HostIO.Instance.WriteAddressSRAM(serialPort, preSuspend, preSAAddress, 0x84, 0, 0);
 
-            if (HostIO.Instance.WriteAddressSRAM(serialPort, preSuspend, preSAAddress, 0x84, 0, 0) == HOST_RESULT.OK)
+            if (result1 == HOST_RESULT.OK)
             {
                 var writeBytes = GetWriteBytes();
                 result1 = HostIO.Instance.WriteAddressSRAM(serialPort, writeBytes, CpsCommandAddress, 0x83, 0, 0);//写本命令
             }
-            return HostIO.Instance.WriteAddressSRAM(serialPort, preActive, preSAAddress, 0x84, 0, 0);// preActive
+            if (result1 == HOST_RESULT.OK)
+            {
+                result1 = HostIO.Instance.WriteAddressSRAM(serialPort, preActive, preSAAddress, 0x84, 0, 0);// preActive
+            }
+            return result1;
         }
     }
 
@@ -298,16 +301,21 @@ public class HostCheckBatteryPacketTask : CommandFormatDevicePacket
 
 
         /// <summary>
-        /// As in HostActivePacketTask, only the activate write decides the result returned.
+        /// As in HostActivePacketTask, the first failing write decides the result returned.
         /// </summary>
         protected override HOST_RESULT ExecProcess(SerialPort serialPort)
         {
-            if (HostIO.Instance.WriteAddressSRAM(serialPort, preSuspend, preSAAddress, 0x84, 0, 0) == HOST_RESULT.OK)
+            HOST_RESULT result = HostIO.Instance.WriteAddressSRAM(serialPort, preSuspend, preSAAddress, 0x84, 0, 0);
+            if (result == HOST_RESULT.OK)
             {
                 var writeBytes = GetWriteBytes();
-                HostIO.Instance.WriteAddressSRAM(serialPort, writeBytes, ReadComfirmStarAddress, 0x83, 0, 0);
+                result = HostIO.Instance.WriteAddressSRAM(serialPort, writeBytes, ReadComfirmStarAddress, 0x83, 0, 0);
             }
-            return HostIO.Instance.WriteAddressSRAM(serialPort, preActive, preSAAddress, 0x84, 0, 0);// preActive
+            if (result == HOST_RESULT.OK)
+            {
+                result = HostIO.Instance.WriteAddressSRAM(serialPort, preActive, preSAAddress, 0x84, 0, 0);// preActive
+            }
+            return result;
         }
     }
 
