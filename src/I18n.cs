@@ -109,6 +109,7 @@ namespace Ralmevik.Cps
             // Sorted before serializing so saved files keep a stable order.
             i18NLang.Sort();
             var json = JsonConvert.SerializeObject(i18NLang);
+            Directory.CreateDirectory(LangDir2);
             // The file name comes from the requested name, not the stored Name, so the letter case
             // can differ from the entry's Name.
             File.WriteAllText(Path.Combine(LangDir2,name + Ext),json);
