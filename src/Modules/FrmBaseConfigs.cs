@@ -697,20 +697,21 @@ namespace Ralmevik.Cps.Modules
             // the lists and rebind from the data, so without this step any unsaved edits would be
             // lost.
             CollectValues();
-            // Tab titles are set by index: 0, 1 and 2. Tab 1's title depends on the file's
-            // data-structure version, just like the VOX ranges.
+            // Tab titles are set on each tab page, so a second tab removed by Load does not shift
+            // the third. The second tab's title depends on the file's data-structure version, just
+            // like the VOX ranges.
             groupBox1.Text = lang.GetString(this.Module.Name + ".Speaker");
             groupBox2.Text = lang.GetString(this.Module.Name + ".Mic");
             tabControl1.TabPages[0].Text = _m.ModuleService.I18N.GetString(Module.Name + ".TabText1");
             if (App.Instance.CurrentFile.Data.Header.CpsDataStructVersion == 105)
             {
-                tabControl1.TabPages[1].Text = _m.ModuleService.I18N.GetString(Module.Name + ".TabText2a");
+                tabPage2.Text = _m.ModuleService.I18N.GetString(Module.Name + ".TabText2a");
             }
             else
             {
-                tabControl1.TabPages[1].Text = _m.ModuleService.I18N.GetString(Module.Name + ".TabText2");
+                tabPage2.Text = _m.ModuleService.I18N.GetString(Module.Name + ".TabText2");
             }
-            tabControl1.TabPages[2].Text = _m.ModuleService.I18N.GetString(Module.Name + ".TabText3b");
+            tabPage3.Text = _m.ModuleService.I18N.GetString(Module.Name + ".TabText3b");
             for (int i = 0; i < flowLayoutPanel1.Controls.Count; i++)
             {
                 if (flowLayoutPanel1.Controls[i] is ILanguageChangeAble)
