@@ -405,6 +405,9 @@ namespace Ralmevik.Cps.Modules
 			}
 
 			this._m.Data.SystemInfoList.Remove( sys );
+			this._isBinding = true;
+			this.ResetUi();
+			this._isBinding = false;
 			this.BindData();
 		}
 
