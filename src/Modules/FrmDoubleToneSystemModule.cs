@@ -163,6 +163,7 @@ namespace Ralmevik.Cps.Modules
         }
 
         private byte[] SelectItem =new byte[4];
+        private bool _binding;
         public FrmDoubleToneSystemModule()
         {
             InitializeComponent();
@@ -289,6 +290,7 @@ namespace Ralmevik.Cps.Modules
 
             // Each slot selects the list entry whose Value equals the stored byte, one for the
             // pattern and one for the call type.
+            _binding = true;
             ucADecoder.SetDDLAllValue(a => (a as LangchangeAbleText<byte>)?.Value == _m.Data.DoubleToneInfo.ToneTypeList[0].DecodeqType, c => (c as LangchangeAbleText<byte>)?.Value == _m.Data.DoubleToneInfo.ToneTypeList[0].CallType);
             ucADecoder.ValueOn = _m.Data.DoubleToneInfo.ToneTypeList[0].ToneReply == 1;
             ucBDecoder.SetDDLAllValue(a => (a as LangchangeAbleText<byte>)?.Value == _m.Data.DoubleToneInfo.ToneTypeList[1].DecodeqType, c => (c as LangchangeAbleText<byte>)?.Value == _m.Data.DoubleToneInfo.ToneTypeList[1].CallType);
@@ -297,6 +299,7 @@ namespace Ralmevik.Cps.Modules
             ucCDecoder.ValueOn = _m.Data.DoubleToneInfo.ToneTypeList[2].ToneReply == 1;
             ucDDecoder.SetDDLAllValue(a => (a as LangchangeAbleText<byte>)?.Value == _m.Data.DoubleToneInfo.ToneTypeList[3].DecodeqType, c => (c as LangchangeAbleText<byte>)?.Value == _m.Data.DoubleToneInfo.ToneTypeList[3].CallType);
             ucDDecoder.ValueOn = _m.Data.DoubleToneInfo.ToneTypeList[3].ToneReply == 1;
+            _binding = false;
 
             // Holds the last accepted pattern for each slot, indexed by tag minus one.
             // SelectedIndexChanged falls back to it when a choice would duplicate another slot.
@@ -365,6 +368,8 @@ namespace Ralmevik.Cps.Modules
         /// </summary>
         private void SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (_binding)
+                return;
             // These must match the TagControl strings set on the four slots. Removing the sender's
             // tag leaves the other three.
             List<string> tags = new List<string>()
