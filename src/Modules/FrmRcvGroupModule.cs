@@ -229,7 +229,7 @@ namespace Ralmevik.Cps.Modules
                 {
                     rg.IndexOfPhoneList.Add(item.Idx);
                 }
-                else
+                else if (!exist)
                 {
                     e.Item.Checked = false;
                 }
