@@ -257,16 +257,16 @@ namespace Ralmevik.Cps.Modules
 
             if (e.Item.Checked)
             {
-                // Ticking is accepted only for a channel not already in the list and while the
-                // list holds fewer than MAX_SCAN_CHANNEL entries. Any other tick is undone, so the
-                // box state stays in step with si.Channels.
+                // Ticking adds a channel not already in the list while the list holds fewer than
+                // MAX_SCAN_CHANNEL entries. A tick for a channel already in the list is kept. A
+                // tick on a full list is undone, so the box state stays in step with si.Channels.
                 if (existed == false && si.Channels.Count < this._m.Data.MAX_SCAN_CHANNEL)
                 {
                     si.Channels.Add(chn.Index);
                     _scanListChannels.Add(chn);
                 }
-                else
-                {//- 已选择或列表已满时
+                else if (existed == false)
+                {//- 列表已满时
                     e.Item.Checked = false;//- 避免自动选项
                 }
             }
