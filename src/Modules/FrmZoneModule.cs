@@ -129,11 +129,6 @@ namespace Ralmevik.Cps.Modules
             }
 
             lv_main.EndUpdate();
-            // The earlier selection is restored only if that row still exists after the refill.
-            if (idx > 0 && lv_main.Items.Count > idx)
-            {
-                lv_main.Items[idx].Selected = true;
-            }
             lbl_Zones.Text = string.Format("{0} / {1}", list.Count, _m.Data.MAX_ZONE_NUM);
             // Both grids and pending ticks are cleared here. They fill again only when a zone is
             // selected in lv_main.
@@ -143,6 +138,11 @@ namespace Ralmevik.Cps.Modules
             dgv2_chs.Clear();
             dgv1_addchs.Clear();
             dgv2_removechs.Clear();
+            // The earlier selection is restored only if that row still exists after the refill.
+            if (idx > 0 && lv_main.Items.Count > idx)
+            {
+                lv_main.Items[idx].Selected = true;
+            }
         }
 
         private void BindDgvData()
