@@ -29,7 +29,7 @@ namespace Ralmevik.Cps.Modules
             TableLayoutControlEx.UseDoubleBuffer(dgv_Msg);
             // Clearing the selection when the grid loses focus means no row stays highlighted
             // while another page is active.
-            this.dgv_Msg.LostFocus += new EventHandler(Dgv_Msg_LostFocus);
+            this.dgv_Msg.Leave += new EventHandler(Dgv_Msg_LostFocus);
             _m = m;
             if (_m.Data != null)
             {
