@@ -114,7 +114,7 @@ namespace Ralmevik.Cps.Modules
             ResetUi();
             var m = _m.MData;
             uc_GPSOnOff.ValueOn = m.GPSOnOff == 1;
-            uc_AloneModeOnOff.ValueOn = false;
+            uc_AloneModeOnOff.ValueOn = m.AloneModeOnOff == 1;
             uc_TxID.Value = m.TxID;
             // The match is on the stored code, not on the displayed offset.
             uc_GPSTimeZoneNo.SetDDLValue(a => (a as GPSMesInfo)?.Msg == m.GPSTimeZoneNo);
