@@ -182,7 +182,7 @@ namespace Ralmevik.Cps.Modules
                         {
                             curEnc2.IsShow = true;
 
-                            curEnc2.Content = t.BetterContent;
+                            var units = new uint[UNITVALUELEN];
                             for (int i = 0; i < UNITVALUELEN; i++)
                             {
                                 //如果输入内容小于一个单元长度
@@ -191,12 +191,12 @@ namespace Ralmevik.Cps.Modules
                                     // Input shorter than one unit is parsed whole into unit 0, and
                                     // units 1 to 7 are zeroed. Empty input makes long.Parse throw,
                                     // so the catch below runs.
-                                    curEnc2.EnContent[0] = (uint)long.Parse(t.BetterContent, System.Globalization.NumberStyles.HexNumber);
+                                    units[0] = (uint)long.Parse(t.BetterContent, System.Globalization.NumberStyles.HexNumber);
 
                                     //将多余的单元以0补充
                                     if (i != 0)
                                     {
-                                        curEnc2.EnContent[i] =(uint) 0;
+                                        units[i] =(uint) 0;
                                     }
                                 }
                                 //输入内容大于等于一个单元长度
@@ -206,15 +206,20 @@ namespace Ralmevik.Cps.Modules
                                     // Same 8-character split as the truncation step. A final unit
                                     // shorter than 8 characters is parsed on its own, so
                                     // "0123456789" puts 0x89, not 0x89000000, in unit 1.
-                                    curEnc2.EnContent[i] = (uint)(t.BetterContent.Length > i * UNITVALUELEN ? long.Parse(t.BetterContent.Substring(i * UNITVALUELEN, s > UNITVALUELEN ? UNITVALUELEN : s), System.Globalization.NumberStyles.HexNumber) : 0);
+                                    units[i] = (uint)(t.BetterContent.Length > i * UNITVALUELEN ? long.Parse(t.BetterContent.Substring(i * UNITVALUELEN, s > UNITVALUELEN ? UNITVALUELEN : s), System.Globalization.NumberStyles.HexNumber) : 0);
                                 }
+                            }
+                            curEnc2.Content = t.BetterContent;
+                            for (int i = 0; i < UNITVALUELEN; i++)
+                            {
+                                curEnc2.EnContent[i] = units[i];
                             }
                         }
                     }
                     catch (Exception)
                     {
-                        // When parsing fails, the row is marked shown, and any units written
-                        // before the failure stay as they are.
+                        // When parsing fails, the row is marked shown, and the stored key and its
+                        // units stay as they were.
                         curEnc2.IsShow = true;
                     }
                 }
