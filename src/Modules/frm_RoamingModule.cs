@@ -306,7 +306,7 @@ namespace Ralmevik.Cps.Modules
 
             // Without in-place rename, names are rebuilt from the localized prefix and the 1-based
             // index, e.g. Index 2 gives prefix + "3".
-            if (!Settings.IsRCA)
+            if (!Settings.IsRCA && _m.MData?.List != null)
             {
                 for (int i = 0; i < _m.MData.List.Count; i++)
                 {
