@@ -13,8 +13,8 @@ namespace Ralmevik.Cps.Protocol.Basics
 
         public WriteNameRequest(string name)
         {
-            // For a null or empty name, Length and checksum are left unset.
-            if (string.IsNullOrEmpty(name)) return;
+            // A null or empty name takes the 7-byte empty-name branch below.
+            if (string.IsNullOrEmpty(name)) name = string.Empty;
 
             Name = name;
 
@@ -39,6 +39,7 @@ namespace Ralmevik.Cps.Protocol.Basics
             else
             {
                 Length = 7;//6+1
+                DataPayload = new byte[1];
             }
             CalCheckSum();
         }
