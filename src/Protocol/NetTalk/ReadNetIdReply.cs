@@ -10,8 +10,9 @@ namespace Ralmevik.Cps.Protocol.NetTalk
 
         public ReadNetIdReply(byte[] buffBytes) : base(buffBytes)
         {
-            // Read little-endian from index 5 without checking Success.
-            NetId = BitConverter.ToUInt32(buffBytes, 5);
+            // Read little-endian from index 5 only when Success is set.
+            if (Success)
+                NetId = BitConverter.ToUInt32(buffBytes, 5);
         }
     }
 }
