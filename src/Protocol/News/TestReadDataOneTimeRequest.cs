@@ -5,7 +5,7 @@ namespace Ralmevik.Cps.Protocol.News
         /// <summary>
         /// A fixed header with Length 8 gives a 2-byte payload whose first byte 1 sets Success.
         /// </summary>
-        public static byte[] HeaderBytes = new byte[6] { 0xAA, 0x08, 0x01, 0x01, 0x00, 0x00 };
+        public static byte[] HeaderBytes = new byte[6] { 0xAA, 0x08, 0x01, 0x01, 0x01, 0x00 };
 
         public override ushort Cmd => 0x8101;
 
