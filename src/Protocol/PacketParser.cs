@@ -65,14 +65,14 @@ namespace Ralmevik.Cps.Protocol
             }
 
             // While a bulk read is active, every buffer is taken as data, whatever its bytes. This
-            // lasts until the received total equals the announced length. Example: an announced
+            // lasts until the received total reaches the announced length. Example: an announced
             // 1000 with chunks of 400, 400 and 200 ends the mode on the third chunk. A total that
-            // jumps past 1000 never equals it, and the mode stays on.
+            // jumps past 1000 also ends the mode.
             if (_readAllDataLength > 0)
             {
                 _recCount += 1;
                 _recLen += buffBytes.Length;
-                if (_recLen == _readAllDataLength)
+                if (_recLen >= _readAllDataLength)
                 {
                     ClearBuff();
                 }
