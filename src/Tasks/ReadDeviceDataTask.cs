@@ -7,6 +7,7 @@ namespace Ralmevik.Cps.Tasks
     {
         public ReadDeviceDataTask(UeDevice device) : base(device)
         {
+            Build();
         }
 
         /// <summary>
