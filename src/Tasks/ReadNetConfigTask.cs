@@ -19,6 +19,7 @@ namespace Ralmevik.Cps.Tasks
             trip.OnFinished += delegate (object s, EventArgs e)
             {
                 var reply2 = trip.Reply as ReadNetIdReply;
+                if (reply2 == null) return;
                 this.Device.NetId = reply2.NetId;
             };
             this.Trips.Enqueue(new Tuple<DeviceTask, UeRoundTrip>(this, trip));
@@ -28,6 +29,7 @@ namespace Ralmevik.Cps.Tasks
             trip2.OnFinished += delegate (object s, EventArgs e)
             {
                 var reply2 = trip2.Reply as ReadNetIpInfoReply;
+                if (reply2 == null) return;
                 this.Device.NetIp = reply2.Ip;
                 this.Device.NetPort = reply2.Port;
             };
@@ -38,6 +40,7 @@ namespace Ralmevik.Cps.Tasks
             trip3.OnFinished += delegate (object s, EventArgs e)
             {
                 var reply2 = trip3.Reply as ReadNetUserInfoReply;
+                if (reply2 == null) return;
                 this.Device.NetUserName = reply2.Name;
                 this.Device.NetUserPwd = reply2.Pwd;
             };
@@ -49,6 +52,7 @@ namespace Ralmevik.Cps.Tasks
             trip4.OnFinished += delegate (object s, EventArgs e)
             {
                 var reply2 = trip4.Reply as ReadNetApnInfoReply;
+                if (reply2 == null) return;
                 this.Device.NetApn = reply2.Apn;
                 this.Device.NetApnUser = reply2.Name;
                 this.Device.NetApnPwd = reply2.Pwd;
@@ -68,7 +72,7 @@ namespace Ralmevik.Cps.Tasks
                     var reply2 = tripG.Reply as ReadNetGroupInfoReply;
                     // Only groups the radio reports as present are added, so NetGroups can end up
                     // with fewer than 16 entries. Entries are appended to the list.
-                    if (reply2.Success == true)
+                    if (reply2 != null && reply2.Success == true)
                     {
                         this.Device.NetGroups.Add(new NetGroupInfo(reply2.Index, reply2.GroupName));
                     }
