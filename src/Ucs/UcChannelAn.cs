@@ -82,6 +82,7 @@ namespace Ralmevik.Cps.Ucs
         private ucComboBoxPresentation uc_RxFreq;
         private ucCheck uc_RxOnly;
         private bool isBinding = false;
+        private bool nameRejected = false;
         public event System.EventHandler<ChannelData> ChannelTypeChange;
 
         public UcChannelAn()
@@ -614,6 +615,10 @@ namespace Ralmevik.Cps.Ucs
         {
             this.uc_RxCtcssCdcss.GetValue();
             BindValues();
+            if (this.nameRejected)
+            {
+                return;
+            }
             BindChannel(Channels[CurrentIndex], CurrentIndex);
             OnOk?.Invoke(this, EventArgs.Empty);
         }
@@ -628,6 +633,7 @@ namespace Ralmevik.Cps.Ucs
             // is written, so the channel keeps all its previous values. GBK uses 2 bytes per
             // Chinese character and 1 per ASCII character, so the limit is 16 Chinese or 32 ASCII
             // characters.
+            this.nameRejected = true;
             var name = this.txt_Name.Value.Trim();
             if (name.Length == 0)
             {
@@ -642,6 +648,7 @@ namespace Ralmevik.Cps.Ucs
                 return;
             }
 
+            this.nameRejected = false;
             this._ci.Name = name;
             this._ci.BitValues2.RxOnly = uc_RxOnly.ValueOn;
 
@@ -977,6 +984,10 @@ namespace Ralmevik.Cps.Ucs
         private void btn_Next_Click(object sender, System.EventArgs e)
         {
             BindValues();
+            if (this.nameRejected)
+            {
+                return;
+            }
 
             var index = this.CurrentIndex + 1;
             if (index >= this.Channels.Count)
@@ -995,6 +1006,10 @@ namespace Ralmevik.Cps.Ucs
         private void btn_Prev_Click(object sender, System.EventArgs e)
         {
             BindValues();
+            if (this.nameRejected)
+            {
+                return;
+            }
 
             var index = this.CurrentIndex - 1;
             if (index < 0)
