@@ -543,7 +543,7 @@ namespace Ralmevik.Cps.Ucs
             }
 
             _ci.Power = Convert.ToByte(uc_Power.ValueOn ? 1 : 0);
-            _ci.Polite = 0;
+            _ci.Polite = Convert.ToByte(uc_Polite.ValueOn ? 0 : 1);
             #region 绑定紧急报警系统
             {
                 if (uc_EmergencySys.Value == null)
@@ -557,17 +557,13 @@ namespace Ralmevik.Cps.Ucs
                 }
 
                 // Returning here skips every field below. Contact, PTT strategy, roaming, GPS and
-                // the flag values are only written when a file and its emergency module exist.
+                // the flag values are only written when a file exists.
                 var plist = App.Instance.CurrentFile;
                 if (plist == null)
                 {
                     return;
                 }
                 var emergencydata = plist.Data.Get<ModuleDataDigitEmergencySystem>(12);
-                if (emergencydata == null)
-                {
-                    return;
-                }
 
                 if (uc_DefCall.Value != null)
                 {
@@ -586,7 +582,7 @@ namespace Ralmevik.Cps.Ucs
                         // AnaOrDig other than 1 that reverts to this channel or to 65535 is moved
                         // to the first candidate. If there is no candidate, 65534 is stored
                         // instead.
-                        emergencydata.SystemInfoList.ForEach(sys =>
+                        emergencydata?.SystemInfoList.ForEach(sys =>
                         {
                             if (sys.AnaOrDig != 1 && (selItem.Type == PCallInfoType.IndividualCall || selItem.Type == PCallInfoType.AllCall))
                             {
