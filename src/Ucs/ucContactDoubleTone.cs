@@ -237,7 +237,12 @@ namespace Ralmevik.Cps.Ucs
 			byte[] bytes = _gbk.GetBytes(text);
 			if (bytes.Length > MaxNameBytes)
 			{
-				byte[] array = new byte[MaxNameBytes];
+				int num = 0;
+				while (num < MaxNameBytes)
+				{
+					num += ((bytes[num] >= 0x81) ? 2 : 1);
+				}
+				byte[] array = new byte[(num > MaxNameBytes) ? (MaxNameBytes - 1) : MaxNameBytes];
 				Array.Copy(bytes, array, array.Length);
 				text = _gbk.GetString(array);
 				txt_Name.Text = text;
