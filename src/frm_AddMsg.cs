@@ -86,15 +86,16 @@ namespace Ralmevik.Cps
             this.ucTextPresentation2.Size = new Size(373, 50);
             this.ucTextPresentation2.TabIndex = 3;
             this.ucTextPresentation2.Value = "";
-            this.ucTextPresentation2.ValueHelpeText = "请输入组呼号码";
+            this.ucTextPresentation2.ValueHelpeText = "请输入短信内容";
             this.ucTextPresentation2.ValueMaxLen = 32767;
             this.ucTextPresentation2.ValueReadOnly = false;
             this.ucTextPresentation2.ValueTextLangToken = null;
-            this.ucTextPresentation2.ValueTitle = "号码";
+            this.ucTextPresentation2.ValueTitle = "内容";
             this.ucTextPresentation2.ValueTitleLangToken = null;
             // 
             // btn_OK
             // 
+            this.btn_OK.DialogResult = DialogResult.OK;
             this.btn_OK.Dock = DockStyle.Bottom;
             this.btn_OK.Location = new Point(10, 134);
             this.btn_OK.Name = "btn_OK";
