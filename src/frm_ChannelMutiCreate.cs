@@ -34,10 +34,11 @@ namespace Ralmevik.Cps
             _channelInfo = channelInfo;
             txt_Name.Value = GetNamePrex();
             tempType = channelInfo.Type;
+            FormClosed += (s, e) => _channelInfo.Type = tempType;
             // A slot marked Available is taken, so the free slots equal MAX_CHANNEL_NUM minus this
             // count.
             var availableChls = _m.ChannelList.FindAll(a => a.Available);
-            var maxList = _m.MAX_CHANNEL_NUM - availableChls.Count;
+            var maxList = Math.Min(_m.MAX_CHANNEL_NUM - availableChls.Count, _m.MAX_CHANNEL_NUM - (_channelInfo.Index + 1));
 
             num_TxFreq.ValueMin = (decimal)_bi.MinFreq;
             num_TxFreq.ValueMax = (decimal)_bi.MaxFreq;
@@ -199,6 +200,10 @@ namespace Ralmevik.Cps
             if (maxList > _m.MAX_CHANNEL_NUM - availableChls.Count)
             {
                 maxList = _m.MAX_CHANNEL_NUM - availableChls.Count;
+            }
+            if (maxList > _m.MAX_CHANNEL_NUM - (int)num_StartIndex.Value)
+            {
+                maxList = _m.MAX_CHANNEL_NUM - (int)num_StartIndex.Value;
             }
             num_Count.ValueMax = maxList;
             num_Count.ValueText = GetNumCountText(maxList);
