@@ -288,9 +288,8 @@ namespace Ralmevik.Cps.Host.Tasks
                 {
                     retryConnectTime++;
                     _pipeLineContext.Reset();
-                    // A failed reply buffer address also goes back to the command address task,
-                    // not to this task.
-                    _pipeLineContext.Enqueue(_getComandAddrTask);
+                    // A failed reply buffer address retries this same read.
+                    _pipeLineContext.Enqueue(_getRxBufAddrTask);
                     return;
                 }
                 Status = PipeLineTaskResult.Failure;
