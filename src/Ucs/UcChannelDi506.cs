@@ -480,6 +480,7 @@ namespace Ralmevik.Cps.Ucs
 
         private void BindValues()
         {
+            nameRejected = true;
             var name = txt_Name.Value.Trim();
             if (name.Length == 0)
             {
@@ -494,6 +495,7 @@ namespace Ralmevik.Cps.Ucs
                 MessageBoxEx.Warn("G.Warn", "ChannelModule.Editor.NameLenError");
                 return;
             }
+            nameRejected = false;
             _ci.Name = name;
             // The box shows MHz with 6 decimals and the channel stores whole Hz, e.g. 438.500000
             // becomes 438500000. The cast drops any part below 1 Hz.
@@ -686,6 +688,7 @@ namespace Ralmevik.Cps.Ucs
         {
             // The shown channel is written back before the next one is loaded.
             BindValues();
+            if (nameRejected) return;
             var index = CurrentIndex + 1;
             if (index >= Channels.Count) return;
             BindChannel(Channels[index], index);
@@ -700,6 +703,7 @@ namespace Ralmevik.Cps.Ucs
         {
             // The shown channel is written back before the previous one is loaded.
             BindValues();
+            if (nameRejected) return;
             var index = CurrentIndex - 1;
             if (index < 0) return;
             BindChannel(Channels[index], index);
@@ -911,5 +915,6 @@ namespace Ralmevik.Cps.Ucs
         }
 
         private bool isBinding;
+        private bool nameRejected;
     }
 }
