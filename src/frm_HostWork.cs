@@ -89,6 +89,10 @@ namespace Ralmevik.Cps {
 
             this.uc_ComNames.SetItems(USBMonitor.PortNameList);
 
+            if (!string.IsNullOrEmpty(Settings.PortName)) {
+                this.uc_ComNames.Value = Settings.PortName;
+            }
+
             if (USBMonitor.PortNameList.Length < 1) {
                 MessageBox.Show(this.Lang.GetString("G.USBInfo"), this.Lang.GetString("G.Warn"));
             }
