@@ -87,11 +87,15 @@ namespace Ralmevik.Cps.Modules
 			byte[] buffer = _gbk.GetBytes(text);
 			// The name is stored as GBK bytes and may not exceed SYS_NAME_LEN bytes; counting
 			// chars would let a two-byte Chinese character overrun the field. Truncation is by
-			// bytes, so a cut through a two-byte character leaves a partial sequence that
-			// GetString decodes to a replacement character.
+			// bytes, ending before a two-byte character that would be cut through.
 			if(buffer.Length > _m.Data.SYS_NAME_LEN)
 			{
-				byte[] newbuf = new byte[_m.Data.SYS_NAME_LEN];
+				int num = 0;
+				while (num < _m.Data.SYS_NAME_LEN)
+				{
+					num += ((buffer[num] >= 0x81) ? 2 : 1);
+				}
+				byte[] newbuf = new byte[(num > _m.Data.SYS_NAME_LEN) ? (_m.Data.SYS_NAME_LEN - 1) : _m.Data.SYS_NAME_LEN];
 				Array.Copy(buffer, newbuf, newbuf.Length);
 				text = _gbk.GetString(newbuf);
 				// Writing Value back raises this handler again; the second pass finds the text

@@ -401,7 +401,12 @@ namespace Ralmevik.Cps.Modules
             var nameByte = _gbk.GetBytes(name);
             if (nameByte.Length > _m.Data.MAX_SCAN_LISTNAME_LEN)
             {
-                var newName = new byte[_m.Data.MAX_SCAN_LISTNAME_LEN];
+                int num = 0;
+                while (num < _m.Data.MAX_SCAN_LISTNAME_LEN)
+                {
+                    num += ((nameByte[num] >= 0x81) ? 2 : 1);
+                }
+                var newName = new byte[(num > _m.Data.MAX_SCAN_LISTNAME_LEN) ? (_m.Data.MAX_SCAN_LISTNAME_LEN - 1) : _m.Data.MAX_SCAN_LISTNAME_LEN];
                 Array.Copy(nameByte, newName, newName.Length);
                 name = _gbk.GetString(newName);
                 // Setting Text raises TextChanged again. The second pass is already within the

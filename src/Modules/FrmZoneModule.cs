@@ -306,10 +306,15 @@ namespace Ralmevik.Cps.Modules
             byte[] bt = _gbk.GetBytes(text);
             if (bt.Length > _m.Data.ZONE_NAME_LEN)
             {
-                // The name is cut to exactly ZONE_NAME_LEN bytes and written back. Writing it back
-                // raises TextChanged again, but that second pass is already within the limit, so
-                // it goes no further.
-                byte[] bTemp = new byte[(int)_m.Data.ZONE_NAME_LEN];
+                // The name is cut to ZONE_NAME_LEN bytes, or one less where a two-byte character
+                // would be cut through, and written back. Writing it back raises TextChanged again,
+                // but that second pass is already within the limit, so it goes no further.
+                int num = 0;
+                while (num < _m.Data.ZONE_NAME_LEN)
+                {
+                    num += ((bt[num] >= 0x81) ? 2 : 1);
+                }
+                byte[] bTemp = new byte[(num > _m.Data.ZONE_NAME_LEN) ? (_m.Data.ZONE_NAME_LEN - 1) : _m.Data.ZONE_NAME_LEN];
                 Array.Copy(bt, bTemp, bTemp.Length);
                 text = _gbk.GetString(bTemp);
                 txt_Name.Text = text;

@@ -128,7 +128,12 @@ namespace Ralmevik.Cps.Ucs
             // Setting Text fires this handler again, which then finds the text within the limit.
             if (bytes.Length > MaxNameBytes)
             {
-                var chopped = new byte[MaxNameBytes];
+                int num = 0;
+                while (num < MaxNameBytes)
+                {
+                    num += ((bytes[num] >= 0x81) ? 2 : 1);
+                }
+                var chopped = new byte[(num > MaxNameBytes) ? (MaxNameBytes - 1) : MaxNameBytes];
                 Array.Copy(bytes, chopped, chopped.Length);
                 text = this._gbk.GetString(chopped);
                 this.txt_Name.Text = text;
