@@ -544,12 +544,21 @@ namespace Ralmevik.Cps
                             }
                             App.Instance.CurrentFile.FilePath = sfd.FileName;
                         }
-                        App.Instance.CurrentFile.Modules.ForEach(x =>
+                        try
                         {
-                            x.CollectValues();
-                        });
-                        App.Instance.CurrentFile.SaveFileNew();
-                        MessageBoxEx.Info("G.Info", "Main.SaveFileSuccess");
+                            App.Instance.CurrentFile.Modules.ForEach(x =>
+                            {
+                                x.CollectValues();
+                            });
+                            App.Instance.CurrentFile.SaveFileNew();
+                            MessageBoxEx.Info("G.Info", "Main.SaveFileSuccess");
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBoxEx.Exception("G.Exception", "Main.SaveFileException", ex);
+                            e.Cancel = true;
+                            return;
+                        }
                         break;
 
                     case DialogResult.Cancel:
