@@ -195,7 +195,7 @@ namespace Ralmevik.Cps.Modules
                     si.Channels.Add((short)chn.Index);
                     _RoamingListChannels.Add(chn);
                 }
-                else
+                else if (!find)
                 {
                     // Setting Checked raises ItemChecked again with Checked false. For a channel
                     // rejected at the cap, the removal loop finds nothing and only the counter is
