@@ -142,6 +142,8 @@ namespace Ralmevik.Cps.Modules
 		public override void ChangeLanguage( I18n lang )
 		{
 			base.ChangeLanguage( lang );
+			// Lone-work edits are saved into the data first, as BindData at the end rebinds them.
+			this.CollectValues();
 
 			this.btn_Create.Text = lang.GetString( "DigitEmergencySystemModule.Create" );
 
