@@ -267,5 +267,83 @@ namespace Ralmevik.Cps.Tests
                 f.Close();
             }
         }
+
+        [Fact]
+        public void ChannelEditorsStayOnAChannelWhoseNameIsRefused()
+        {
+            LoadSample();
+            var channels = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(7).ChannelList.FindAll(a => a.Available);
+            var an = new UcChannelAn();
+            var di = new UcChannelDi();
+            var editors = new (Control uc, Action bind, Func<int> index)[]
+            {
+                (an, () => an.BindChannels(channels, 0, channels), () => an.CurrentIndex),
+                (di, () => di.BindChannels(channels, 0, channels), () => di.CurrentIndex),
+            };
+            var tooLong = new string('A', 33);
+            foreach (var editor in editors)
+            {
+                var index = -1;
+                string shown = null;
+                var boxes = DialogsTests.RunModal(() =>
+                {
+                    using (var f = new Form())
+                    {
+                        f.Controls.Add(editor.uc);
+                        f.ShowDialog();
+                    }
+                }, f =>
+                {
+                    editor.bind();
+                    Field<ucTextPresentation>(editor.uc, "txt_Name").Value = tooLong;
+                    Field<Button>(editor.uc, "btn_Next").PerformClick();
+                    index = editor.index();
+                    shown = Field<ucTextPresentation>(editor.uc, "txt_Name").Value;
+                    f.Close();
+                });
+                Assert.Single(boxes);
+                Assert.Equal(0, index);
+                Assert.Equal(tooLong, shown);
+            }
+        }
+
+        [Fact]
+        public void GpsAloneModeKeepsTheStoredValue()
+        {
+            OnPage<GPSModule>("GPSModule", (m, page) =>
+            {
+                m.MData.AloneModeOnOff = 1;
+                page.ChangeLanguage(m.ModuleService.I18N);
+            }, m => Assert.Equal(1, m.MData.AloneModeOnOff));
+        }
+
+        [Fact]
+        public void BaseConfigsTabTitlesWithoutTheSecondTab()
+        {
+            var flags = new[]
+            {
+                Settings.BasicSettingModule_KeyLockVisable, Settings.BasicSettingModule_KeyToneVisable,
+                Settings.BasicSettingModule_BackLightTimeVisable, Settings.BasicSettingModule_BrightnessVisable
+            };
+            Settings.BasicSettingModule_KeyLockVisable = Settings.BasicSettingModule_KeyToneVisable = false;
+            Settings.BasicSettingModule_BackLightTimeVisable = Settings.BasicSettingModule_BrightnessVisable = false;
+            try
+            {
+                OnPage<BaseConfigsModule>("BaseConfigsModule", (m, page) =>
+                {
+                    page.ChangeLanguage(m.ModuleService.I18N);
+                    var tabs = Field<TabControl>(page, "tabControl1");
+                    Assert.Equal(2, tabs.TabPages.Count);
+                    Assert.Equal(m.ModuleService.I18N.GetString("BaseConfigsModule.TabText3b"), tabs.TabPages[1].Text);
+                }, m => { });
+            }
+            finally
+            {
+                Settings.BasicSettingModule_KeyLockVisable = flags[0];
+                Settings.BasicSettingModule_KeyToneVisable = flags[1];
+                Settings.BasicSettingModule_BackLightTimeVisable = flags[2];
+                Settings.BasicSettingModule_BrightnessVisable = flags[3];
+            }
+        }
     }
 }

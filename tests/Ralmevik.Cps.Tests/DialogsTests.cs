@@ -11,8 +11,8 @@ using Xunit;
 namespace Ralmevik.Cps.Tests
 {
     /// <summary>
-    /// The progress dialogs' end handling and the language editor's save, each run modally as the
-    /// main forms run them.
+    /// The progress dialogs' end handling, the language editor's save and the bulk channel create,
+    /// each run modally as the main forms run them.
     /// </summary>
     [Collection("App")]
     public class DialogsTests
@@ -150,6 +150,29 @@ namespace Ralmevik.Cps.Tests
                     Directory.Delete(dir);
                 }
             }
+        }
+
+        [Fact]
+        public void BulkCreateNearTheLastSlotFillsOnlyTheSlotsLeft()
+        {
+            App.Instance.LoadFile(Path.Combine(RadioFixture.RepoRoot, "samples", "sample.accps"));
+            var m = App.Instance.CurrentFile.Data.Ch;
+            var source = m.CreateByClone(m.ChannelList[0]);
+            source.Index = (ushort)(m.MAX_CHANNEL_NUM - 3);
+            m.ChannelList[source.Index] = source;
+            var before = m.ChannelList.Count(a => a.Available);
+            var result = DialogResult.None;
+
+            DialogsTests.RunModal(() => result = new frm_ChannelMutiCreate(source).ShowDialog(), f =>
+            {
+                var count = (Ucs.ucNumberPresentation)f.GetType().GetField("num_Count", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                count.Value = count.ValueMax;
+                ((Button)f.GetType().GetField("btn_OK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).PerformClick();
+            });
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(before + 2, m.ChannelList.Count(a => a.Available));
+            Assert.Equal(m.MAX_CHANNEL_NUM, m.ChannelList.Count);
         }
     }
 

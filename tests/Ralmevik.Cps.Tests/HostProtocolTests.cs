@@ -190,5 +190,21 @@ namespace Ralmevik.Cps.Tests
 
             Assert.Equal("KEY0123456789", File.ReadAllText(_radio.ImagePath + ".authkey"));
         }
+
+        [Fact]
+        public void FileWriteGoesToTheNewlyChosenPort()
+        {
+            Assert.True(SerialPortFactory.InitSerial(Settings.PortName, Settings.baudRateHigh, true));
+            SerialPortFactory.TryCloseSerialPort();
+            using (var other = new RadioFixture())
+            {
+                Settings.PortName = other.PortName;
+                Assert.True(SerialPortFactory.InitSerial(Settings.PortName, Settings.baudRateHigh, true));
+                Assert.True(SerialPortFactory.WriteFileByte("KEY2"));
+                SerialPortFactory.TryCloseSerialPort();
+
+                Assert.Equal("KEY2", File.ReadAllText(other.ImagePath + ".authkey"));
+            }
+        }
     }
 }

@@ -80,5 +80,56 @@ namespace Ralmevik.Cps.Tests
             Assert.Equal(2, data.Ch.CreateNew().Index);
             Assert.Equal("Digital 4", data.Ch.ChannelList[3].Name);
         }
+
+        [Fact]
+        public void AnImageWithATailSavesUnchangedWhateverItsTableOrder()
+        {
+            App.Instance.ModuleService = new DefaultModuleService((MainForm)null);
+            var bytes = File.ReadAllBytes(SamplePath()).Concat(new byte[] { 0x35, 0x30, 0x45, 0x00 }).ToArray();
+            Assert.Equal(0x00453035u, new DataLayout(bytes).MagicNum);
+
+            // Lists QI, the last module of the body, before PD; a table entry is 8 bytes and its
+            // parameters.
+            int pd = 0, qi = 0;
+            for (int i = 0, o = 0x140 + 4; i < 19; i++, o += 8 + bytes[o + 7])
+            {
+                var code = System.Text.Encoding.ASCII.GetString(bytes, o + 2, 2);
+                pd = code == "PD" ? o : pd;
+                qi = code == "QI" ? o : qi;
+            }
+            var entry = bytes.Skip(pd).Take(8).ToArray();
+            Array.Copy(bytes, qi, bytes, pd, 8);
+            Array.Copy(entry, 0, bytes, qi, 8);
+
+            var saved = new DataLayout(bytes).W(true);
+            var stamp = 0x240 + 4 + 112;
+            Assert.Equal(bytes.Take(stamp), saved.Take(stamp));
+            Assert.Equal(bytes.Skip(stamp + 24), saved.Skip(stamp + 24));
+        }
+
+        [Fact]
+        public void ChannelsCreatedByCloneKeepTheSourceSettings()
+        {
+            App.Instance.ModuleService = new DefaultModuleService((MainForm)null);
+            var data = new DataLayout(File.ReadAllBytes(SamplePath()));
+            var source = data.Ch.ChannelList[2];
+            source.PttStrategy = 2;
+            source.BitValues2.EncryptEnable = true;
+
+            var clone = data.Ch.CreateByClone(source);
+
+            Assert.Equal(2, clone.PttStrategy);
+            Assert.True(clone.BitValues2.EncryptEnable);
+        }
+
+        [Fact]
+        public void AZoneCanBeCreatedWhenNoneAreLeft()
+        {
+            App.Instance.ModuleService = new DefaultModuleService((MainForm)null);
+            var data = new DataLayout(File.ReadAllBytes(SamplePath()));
+            data.Zn.Clear();
+
+            Assert.Equal("Zone 1", data.Zn.Create().Name);
+        }
     }
 }
