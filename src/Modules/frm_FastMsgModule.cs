@@ -27,9 +27,9 @@ namespace Ralmevik.Cps.Modules
             // Double buffering keeps the grid from flickering when it is rebound after every add,
             // remove or clear.
             TableLayoutControlEx.UseDoubleBuffer(dgv_Msg);
-            // Clearing the selection when the grid loses focus means no row stays highlighted
+            // Clearing the selection when focus leaves the grid means no row stays highlighted
             // while another page is active.
-            this.dgv_Msg.Leave += new EventHandler(Dgv_Msg_LostFocus);
+            this.dgv_Msg.Leave += new EventHandler(Dgv_Msg_Leave);
             _m = m;
             if (_m.Data != null)
             {
@@ -38,7 +38,7 @@ namespace Ralmevik.Cps.Modules
         }
         #region 事件处理程序
 
-        void Dgv_Msg_LostFocus(object sender, EventArgs e)
+        void Dgv_Msg_Leave(object sender, EventArgs e)
         {
             this.dgv_Msg.ClearSelection();
         }
