@@ -196,7 +196,7 @@ namespace Ralmevik.Cps.Modules
                                     //将多余的单元以0补充
                                     if (i != 0)
                                     {
-                                        units[i] =(uint) 0;
+                                        units[i] = 0;
                                     }
                                 }
                                 //输入内容大于等于一个单元长度
