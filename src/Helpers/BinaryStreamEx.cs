@@ -121,5 +121,22 @@ namespace Ralmevik.Cps.Helpers
       }
       return i;
     }
+
+    /// <summary>
+    /// The first maxLength bytes of GBK text that is longer, or one byte less where the last
+    /// would split a two-byte character (a byte of 0x81 or more leads one). For example "a" and
+    /// eight Chinese characters (17 bytes) cut to 16 give "a" and seven characters (15 bytes).
+    /// </summary>
+    public static byte[] CutGBK(byte[] gbk, int maxLength)
+    {
+      int num = 0;
+      while (num < maxLength)
+      {
+        num += (gbk[num] >= 0x81) ? 2 : 1;
+      }
+      var cut = new byte[(num > maxLength) ? (maxLength - 1) : maxLength];
+      Array.Copy(gbk, cut, cut.Length);
+      return cut;
+    }
   }
 }

@@ -90,13 +90,7 @@ namespace Ralmevik.Cps.Modules
 			// bytes, ending before a two-byte character that would be cut through.
 			if(buffer.Length > _m.Data.SYS_NAME_LEN)
 			{
-				int num = 0;
-				while (num < _m.Data.SYS_NAME_LEN)
-				{
-					num += ((buffer[num] >= 0x81) ? 2 : 1);
-				}
-				byte[] newbuf = new byte[(num > _m.Data.SYS_NAME_LEN) ? (_m.Data.SYS_NAME_LEN - 1) : _m.Data.SYS_NAME_LEN];
-				Array.Copy(buffer, newbuf, newbuf.Length);
+				byte[] newbuf = BinaryStreamEx.CutGBK(buffer, _m.Data.SYS_NAME_LEN);
 				text = _gbk.GetString(newbuf);
 				// Writing Value back raises this handler again; the second pass finds the text
 				// within the limit and does not truncate twice.

@@ -401,13 +401,7 @@ namespace Ralmevik.Cps.Modules
             var nameByte = _gbk.GetBytes(name);
             if (nameByte.Length > _m.Data.MAX_SCAN_LISTNAME_LEN)
             {
-                int num = 0;
-                while (num < _m.Data.MAX_SCAN_LISTNAME_LEN)
-                {
-                    num += ((nameByte[num] >= 0x81) ? 2 : 1);
-                }
-                var newName = new byte[(num > _m.Data.MAX_SCAN_LISTNAME_LEN) ? (_m.Data.MAX_SCAN_LISTNAME_LEN - 1) : _m.Data.MAX_SCAN_LISTNAME_LEN];
-                Array.Copy(nameByte, newName, newName.Length);
+                var newName = BinaryStreamEx.CutGBK(nameByte, _m.Data.MAX_SCAN_LISTNAME_LEN);
                 name = _gbk.GetString(newName);
                 // Setting Text raises TextChanged again. The second pass is already within the
                 // limit, so it skips this block and goes on to store the name.

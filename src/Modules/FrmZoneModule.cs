@@ -309,13 +309,7 @@ namespace Ralmevik.Cps.Modules
                 // The name is cut to ZONE_NAME_LEN bytes, or one less where a two-byte character
                 // would be cut through, and written back. Writing it back raises TextChanged again,
                 // but that second pass is already within the limit, so it goes no further.
-                int num = 0;
-                while (num < _m.Data.ZONE_NAME_LEN)
-                {
-                    num += ((bt[num] >= 0x81) ? 2 : 1);
-                }
-                byte[] bTemp = new byte[(num > _m.Data.ZONE_NAME_LEN) ? (_m.Data.ZONE_NAME_LEN - 1) : _m.Data.ZONE_NAME_LEN];
-                Array.Copy(bt, bTemp, bTemp.Length);
+                byte[] bTemp = BinaryStreamEx.CutGBK(bt, _m.Data.ZONE_NAME_LEN);
                 text = _gbk.GetString(bTemp);
                 txt_Name.Text = text;
                 // Setting Text moves the caret to the start, so it is put back at the end to let

@@ -4,6 +4,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using Ralmevik.Cps.Data;
+using Ralmevik.Cps.Helpers;
 
 namespace Ralmevik.Cps.Ucs
 {
@@ -128,13 +129,7 @@ namespace Ralmevik.Cps.Ucs
             // Setting Text fires this handler again, which then finds the text within the limit.
             if (bytes.Length > MaxNameBytes)
             {
-                int num = 0;
-                while (num < MaxNameBytes)
-                {
-                    num += ((bytes[num] >= 0x81) ? 2 : 1);
-                }
-                var chopped = new byte[(num > MaxNameBytes) ? (MaxNameBytes - 1) : MaxNameBytes];
-                Array.Copy(bytes, chopped, chopped.Length);
+                var chopped = BinaryStreamEx.CutGBK(bytes, (int)MaxNameBytes);
                 text = this._gbk.GetString(chopped);
                 this.txt_Name.Text = text;
                 // Assigning Text moves the caret to the start, so put it back at the end.

@@ -1,4 +1,5 @@
 using Ralmevik.Cps.Data;
+using Ralmevik.Cps.Helpers;
 using Ralmevik.Cps.Modules;
 using System;
 using System.ComponentModel;
@@ -237,13 +238,7 @@ namespace Ralmevik.Cps.Ucs
 			byte[] bytes = _gbk.GetBytes(text);
 			if (bytes.Length > MaxNameBytes)
 			{
-				int num = 0;
-				while (num < MaxNameBytes)
-				{
-					num += ((bytes[num] >= 0x81) ? 2 : 1);
-				}
-				byte[] array = new byte[(num > MaxNameBytes) ? (MaxNameBytes - 1) : MaxNameBytes];
-				Array.Copy(bytes, array, array.Length);
+				byte[] array = BinaryStreamEx.CutGBK(bytes, MaxNameBytes);
 				text = _gbk.GetString(array);
 				txt_Name.Text = text;
 				txt_Name.SelectionStart = txt_Name.Text.Length;
