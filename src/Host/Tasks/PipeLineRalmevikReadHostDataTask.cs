@@ -371,18 +371,7 @@ namespace Ralmevik.Cps.Host.Tasks
             new System.Threading.Thread(new ThreadStart(() =>
             {
                 System.Console.WriteLine(string.Format("读取body长度/512  bytes：{0}，读取数据块位 _cpsBodyBlockCount：{1}", bodyLength, _cpsBodyBlockCount));
-                if (_cpsBodyDataCount == (_cpsBodyBlockCount - 1))
-                {
-                    ReadCPSDataTaskInstance =
-                        new ReadCPSDataTask(bodyLength - _byteCnt * _cpsBodyDataCount, _byteCnt * _cpsBodyDataCount);
-                    ReadCPSDataTaskInstance.TaskFinished += ReadBodyDataTask_TaskFinished;
-                    _pipeLineContext.Enqueue(ReadCPSDataTaskInstance);
-                    return;
-                }
-                ReadCPSDataTaskInstance =
-                    new ReadCPSDataTask(_byteCnt, _byteCnt * _cpsBodyDataCount);
-                ReadCPSDataTaskInstance.TaskFinished += ReadBodyDataTask_OnDataRcv;
-                _pipeLineContext.Enqueue(ReadCPSDataTaskInstance);
+                EnqueueNextBodyBlock();
             })).Start();
             
         }
@@ -413,26 +402,31 @@ namespace Ralmevik.Cps.Host.Tasks
             FinishedProgress = 15 + (int)((83.0 * _cpsBodyDataCount) / _cpsBodyBlockCount);
             ThrowOnProgressed(string.Format("{0} / {1}", FinishedProgress, TotalProgress));
 
-            new System.Threading.Thread(new ThreadStart(() =>
+            new System.Threading.Thread(new ThreadStart(EnqueueNextBodyBlock)).Start();
+        }
+
+        /// <summary>
+        /// Queues the read of block _cpsBodyDataCount at offset _cpsBodyDataCount times 512. When
+        /// only the final block remains (the first one, for a body of one block), the read is
+        /// sized to the rest of the body and goes to ReadBodyDataTask_TaskFinished instead of
+        /// ReadBodyDataTask_OnDataRcv. With bodyLength 1300, after two blocks the last read asks
+        /// for 1300 - 1024 = 276 bytes at offset 1024. If the body is an exact multiple of 512,
+        /// this final read is a full 512 bytes.
+        /// </summary>
+        private void EnqueueNextBodyBlock()
+        {
+            if (_cpsBodyDataCount == (_cpsBodyBlockCount - 1))
             {
-                // When only the final block remains, the read is sized to the rest of the body and
-                // goes to ReadBodyDataTask_TaskFinished instead of this handler. With bodyLength
-                // 1300, after two blocks the last read asks for 1300 - 1024 = 276 bytes at offset
-                // 1024. If the body is an exact multiple of 512, this final read is a full 512
-                // bytes.
-                if (_cpsBodyDataCount == (_cpsBodyBlockCount - 1))
-                {
-                    ReadCPSDataTaskInstance =
-                        new ReadCPSDataTask(bodyLength - _byteCnt * _cpsBodyDataCount, _byteCnt * _cpsBodyDataCount);
-                    ReadCPSDataTaskInstance.TaskFinished += ReadBodyDataTask_TaskFinished;
-                    _pipeLineContext.Enqueue(ReadCPSDataTaskInstance);
-                    return;
-                }
                 ReadCPSDataTaskInstance =
-                    new ReadCPSDataTask(_byteCnt, _byteCnt * _cpsBodyDataCount);
-                ReadCPSDataTaskInstance.TaskFinished += ReadBodyDataTask_OnDataRcv;
+                    new ReadCPSDataTask(bodyLength - _byteCnt * _cpsBodyDataCount, _byteCnt * _cpsBodyDataCount);
+                ReadCPSDataTaskInstance.TaskFinished += ReadBodyDataTask_TaskFinished;
                 _pipeLineContext.Enqueue(ReadCPSDataTaskInstance);
-            })).Start();
+                return;
+            }
+            ReadCPSDataTaskInstance =
+                new ReadCPSDataTask(_byteCnt, _byteCnt * _cpsBodyDataCount);
+            ReadCPSDataTaskInstance.TaskFinished += ReadBodyDataTask_OnDataRcv;
+            _pipeLineContext.Enqueue(ReadCPSDataTaskInstance);
         }
 
         private void ReadBodyDataTask_TaskFinished(object sender, HostTaskResultEventArgs e)

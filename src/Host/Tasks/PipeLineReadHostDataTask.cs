@@ -605,18 +605,7 @@ namespace Ralmevik.Cps.Host.Tasks
                 int ralLength = _readHeaderDataTask.BodyLength / 4 + (_readHeaderDataTask.BodyLength % 4 == 0 ? 0 : 1);
                 _cpsBodyBlockCount = ralLength / _byteCnt + (ralLength % _byteCnt == 0 ? 0 : 1);
                 Console.WriteLine("读取body长度/4  bytes：" + ralLength + "，读取数据块位 _cpsBodyBlockCount：" + _cpsBodyBlockCount);
-                // The first block starts at CpsBodyAddr plus _byteCnt*4*_cpsBodyDataCount bytes.
-                // Each block covers 512 words, which is 2048 bytes of address space.
-                if (_cpsBodyBlockCount == 1)
-                {
-                    _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr + (uint)(_byteCnt * 4 * _cpsBodyDataCount), ralLength);
-                    _readBodyDataTask.TaskFinished += ReadBodyDataTask_TaskFinished;
-                    _pipeLineContext.Enqueue(_readBodyDataTask);
-                    return;
-                }
-                _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr + (uint)(_byteCnt * 4 * _cpsBodyDataCount), _byteCnt);
-                _pipeLineContext.Enqueue(_readBodyDataTask);
-                _readBodyDataTask.TaskFinished += ReadBodyDataTask_OnDataRcv;
+                EnqueueNextBodyBlock();
             }).Start();
         }
 
@@ -649,23 +638,30 @@ namespace Ralmevik.Cps.Host.Tasks
             FinishedProgress = 15 + (int)(83.00 * _cpsBodyDataCount / _cpsBodyBlockCount);
             ThrowOnProgressed(string.Format("{0} / {1}", FinishedProgress, TotalProgress));
 
-            new Thread(delegate()
+            new Thread(EnqueueNextBodyBlock).Start();
+        }
+
+        /// <summary>
+        /// Queues the read of block _cpsBodyDataCount, which starts at CpsBodyAddr plus
+        /// _byteCnt*4*_cpsBodyDataCount bytes; each block covers 512 words, which is 2048 bytes of
+        /// address space. When only the last block is left (the first one, for a body of one
+        /// block), it is read at its exact remaining word count and handled by
+        /// ReadBodyDataTask_TaskFinished. With 1251 words and 2 full blocks read, it asks for
+        /// 1251 - 1024 = 227 words.
+        /// </summary>
+        private void EnqueueNextBodyBlock()
+        {
+            if (_cpsBodyDataCount == _cpsBodyBlockCount - 1)
             {
-                // When only the last block is left, it is read at its exact remaining word count
-                // and handled by ReadBodyDataTask_TaskFinished. With 1251 words and 2 full blocks
-                // read, it asks for 1251 - 1024 = 227 words.
-                if (_cpsBodyDataCount == _cpsBodyBlockCount - 1)
-                {
-                    _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr + (uint)(_byteCnt * 4 * _cpsBodyDataCount), (_readHeaderDataTask.BodyLength + 3) / 4 - _byteCnt * _cpsBodyDataCount);
-                    _readBodyDataTask.TaskFinished += ReadBodyDataTask_TaskFinished;
-                    _pipeLineContext.Enqueue(_readBodyDataTask);
-                    return;
-                }
-                 _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr +
-                                                             (uint)(_byteCnt*4*_cpsBodyDataCount), _byteCnt);
-                _readBodyDataTask.TaskFinished += ReadBodyDataTask_OnDataRcv;
+                _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr + (uint)(_byteCnt * 4 * _cpsBodyDataCount), (_readHeaderDataTask.BodyLength + 3) / 4 - _byteCnt * _cpsBodyDataCount);
+                _readBodyDataTask.TaskFinished += ReadBodyDataTask_TaskFinished;
                 _pipeLineContext.Enqueue(_readBodyDataTask);
-            }).Start();
+                return;
+            }
+            _readBodyDataTask = new ReadCpsBodyDataTask(_getCpsSummaryDataTask.CpsBodyAddr +
+                                                        (uint)(_byteCnt*4*_cpsBodyDataCount), _byteCnt);
+            _readBodyDataTask.TaskFinished += ReadBodyDataTask_OnDataRcv;
+            _pipeLineContext.Enqueue(_readBodyDataTask);
         }
 
         private void ReadBodyDataTask_TaskFinished(object sender, HostTaskResultEventArgs e)
