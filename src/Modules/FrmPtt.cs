@@ -96,10 +96,10 @@ namespace Ralmevik.Cps.Modules
             }
 
             // The stored ID is written as hex digits and those digits are read back as a decimal
-            // number, so 0x1234 shows as 1234. An ID with a digit a to f makes decimal.Parse
-            // throw.
-            nTxt_PttId.Value = decimal.Parse(Convert.ToString(this._m.Data.PTT.PrivateId, 16));
-            nTxt_PttIdTwo.Value = decimal.Parse(Convert.ToString(this._m.Data.PTT.PrivateIdTwo, 16));
+            // number, so 0x1234 shows as 1234. An ID with a digit a to f has no such form and
+            // shows as 0.
+            nTxt_PttId.Value = decimal.TryParse(Convert.ToString(this._m.Data.PTT.PrivateId, 16), out var pttId) ? pttId : 0;
+            nTxt_PttIdTwo.Value = decimal.TryParse(Convert.ToString(this._m.Data.PTT.PrivateIdTwo, 16), out var pttIdTwo) ? pttIdTwo : 0;
             // Selects the list entry whose byte matches the stored type; a stored value outside 0
             // to 3 matches no entry.
             uc_PttIdType.SetDDLValue(a => a is LangchangeAbleText<byte> b && b.Value == this._m.Data.PTT.PTTType);

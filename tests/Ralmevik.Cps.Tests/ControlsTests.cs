@@ -318,6 +318,19 @@ namespace Ralmevik.Cps.Tests
         }
 
         [Fact]
+        public void PttPageShowsWhenAnIdHasALetterDigit()
+        {
+            LoadSample();
+            var m = (PTTIdModule)App.Instance.ModuleService.GetModule("PTTModule");
+            m.Data.PTT.PrivateId = 0x1A2B;
+            m.Data.PTT.PrivateIdTwo = 0x1234;
+
+            var page = m.ModulePanel;
+
+            Assert.Equal(1234, Field<ucNumberPresentation>(page, "nTxt_PttIdTwo").Value);
+        }
+
+        [Fact]
         public void BaseConfigsTabTitlesWithoutTheSecondTab()
         {
             var flags = new[]
