@@ -33,12 +33,9 @@ namespace Ralmevik.Cps.AT
 
         protected override byte[] GetWriteBytes()
         {
-            // A length that is not a multiple of 4 gets four LF bytes added, not padding up to the
-            // boundary. For example, 13 chars become 17, and 17 / 4 gives 4 words, so the last
-            // byte is not written. cmdCode is also changed on each call.
-            if (Ex.GetMod4Celing(cmdCode.Length) != cmdCode.Length)
-                cmdCode += "\n\n\n\n";
-            return Encoding.Default.GetBytes(cmdCode);
+            // The text is padded with LF up to a multiple of 4 bytes, so every byte goes out in
+            // whole words; cmdCode itself is left as it is.
+            return Encoding.Default.GetBytes(cmdCode.PadRight(Ex.GetMod4Celing(cmdCode.Length), '\n'));
         }
     }
 }
