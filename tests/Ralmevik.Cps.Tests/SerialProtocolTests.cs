@@ -6,6 +6,7 @@ using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Core.PipeLine;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.Protocol;
+using Ralmevik.Cps.Protocol.NetTalk;
 using Ralmevik.Cps.Protocol.News;
 using Ralmevik.Cps.Protocol.Trips;
 using Xunit;
@@ -68,6 +69,7 @@ namespace Ralmevik.Cps.Tests
         {
             Assert.Equal(Hex("AA 0B 00 2B 04 31 32 33 34 20 BB"), new CpsPasswordRequest("1234").ToBytes());
             Assert.Equal(Hex("AA 0A 01 00 00 01 C2 00 C8 BB"), new TestReadOneTimeRequest(115200).ToBytes());
+            Assert.Equal(Hex("AA 0A 00 44 02 02 47 31 38 BB"), new WriteNetGroupInfoRequest(2, "G1").ToBytes());
             Assert.Equal(Hex("05 06"), UePacket.CrcEx(Hex("01 02 04 04")));
             Assert.Equal(Hex("00 00"), UePacket.CrcEx(new byte[0]));
         }

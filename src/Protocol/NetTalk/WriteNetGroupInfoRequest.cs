@@ -15,11 +15,12 @@ namespace Ralmevik.Cps.Protocol.NetTalk
         public WriteNetGroupInfoRequest(byte index, string name)
         {
             Index = index;
-            // The index is stored but not sent; the payload holds only the length byte and name.
+            // Payload as in the read reply: group index, name length, name.
             var bytes = Encoding.ASCII.GetBytes(name);
-            DataPayload = new byte[bytes.Length + 1];
-            DataPayload[0] = (byte)bytes.Length;
-            Array.Copy(bytes, 0, DataPayload, 1, bytes.Length);
+            DataPayload = new byte[bytes.Length + 2];
+            DataPayload[0] = Index;
+            DataPayload[1] = (byte)bytes.Length;
+            Array.Copy(bytes, 0, DataPayload, 2, bytes.Length);
             Length = (byte)(6 + DataPayload.Length);
             CalCheckSum();
         }
