@@ -18,6 +18,7 @@ namespace Ralmevik.Cps.Core.PipeLine
         private readonly Queue<Ralmevik.Cps.Protocol.Trips.UeRoundTrip> _tripQueue0
             = new Queue<Ralmevik.Cps.Protocol.Trips.UeRoundTrip>();
 
+        private readonly object lockQueueObj = new object();
 
         private Ralmevik.NetStream.SerialPortStream _netStream;
         public SerialportPipeLine(string portName, int boadRate)
@@ -95,31 +96,40 @@ namespace Ralmevik.Cps.Core.PipeLine
         }
         public void Enqueue(Ralmevik.Cps.Protocol.Trips.UeRoundTrip task)
         {
-            _tripQueue.Enqueue(task);
+            lock (lockQueueObj)
+            {
+                _tripQueue.Enqueue(task);
+            }
         }
         public void AppendTrip(Protocol.Trips.UeRoundTrip trip,bool firstPrority)
         {
-            if (firstPrority)
+            lock (lockQueueObj)
             {
-                _tripQueue0.Enqueue(trip);
-            }
-            else
-            {
-                _tripQueue.Enqueue(trip); 
+                if (firstPrority)
+                {
+                    _tripQueue0.Enqueue(trip);
+                }
+                else
+                {
+                    _tripQueue.Enqueue(trip); 
+                }
             }
         }
 
         private Protocol.Trips.UeRoundTrip Dequeue()
         {
-            if (this._tripQueue0.Count > 0)
+            lock (lockQueueObj)
             {
-                return this._tripQueue0.Dequeue();
+                if (this._tripQueue0.Count > 0)
+                {
+                    return this._tripQueue0.Dequeue();
+                }
+                else if (this._tripQueue.Count > 0)
+                {
+                    return this._tripQueue.Dequeue();
+                }
+                return null;
             }
-            else if (this._tripQueue.Count > 0)
-            {
-                return this._tripQueue.Dequeue();
-            }
-            return null;
         }
         public bool IsBusy { get; private set; }
 
@@ -163,8 +173,11 @@ namespace Ralmevik.Cps.Core.PipeLine
                 }
                 catch (Exception)
                 {
-                    _stoped = true;
-                    break;
+                    // A send that fails ends its trip as a failure, so its task retries or reports
+                    // it, and the queue goes on.
+                    if (_currentTrip != null && !_currentTrip.Finished)
+                        _currentTrip.SetReply(null, this);
+                    _currentTrip = null;
                 }
             }
         }
